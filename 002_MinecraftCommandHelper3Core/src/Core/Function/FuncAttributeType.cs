@@ -1,0 +1,8 @@
+namespace MinecraftCommandHelper3Core.Function
+{
+    public enum FuncAttributeType
+    {
+        Item,
+        Entity
+    }
+}

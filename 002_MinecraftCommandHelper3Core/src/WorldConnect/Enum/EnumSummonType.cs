@@ -1,0 +1,13 @@
+using System;
+
+namespace MinecraftCommandHelper3Core.Enum
+{
+    [Serializable]
+    public enum EnumSummonType
+    {
+        UniversalMobs,
+        UniversalOthers,
+        UniversalProjectiles,
+        UniversalVehicles
+    }
+}
