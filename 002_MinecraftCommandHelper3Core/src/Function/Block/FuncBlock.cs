@@ -8,7 +8,7 @@ namespace MinecraftCommandHelper3Core.Function.Block
 {
     public static class FuncBlock
     {
-        public static string Block(Block block)
+        public static string Block(Base.Block.Block block)
         {
             List<string> codes = new List<string>();
 

@@ -112,4 +112,24 @@ namespace MinecraftCommandHelper3Core.Enum
             };
         }
     }
+
+    public enum EnumColorWool
+    {
+        White,
+        Orange,
+        Magenta,
+        LightBlue,
+        Yellow,
+        LightGreen,
+        Pink,
+        DarkGrey,
+        LightGrey,
+        Cyan,
+        Purple,
+        Blue,
+        Brown,
+        Green,
+        Red,
+        Black
+    }
 }

@@ -12,4 +12,11 @@ namespace MinecraftCommandHelper3Core.Enum
             };
         }
     }
+
+    public enum EnumDimensionVanilla
+    {
+        TheNether = -1,
+        TheOverworld = 0,
+        TheEnd = 1
+    }
 }

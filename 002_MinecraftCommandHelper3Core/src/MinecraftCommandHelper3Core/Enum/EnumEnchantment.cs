@@ -131,4 +131,46 @@ namespace MinecraftCommandHelper3Core.Enum
             }
         }
     }
+
+    public enum EnumEnchantment
+    {
+        protection,
+        fire_protection,
+        feather_falling,
+        blast_protection,
+        projectile_protection,
+        respiration,
+        aqua_affinity,
+        thorns,
+        depth_strider,
+        frost_walker,
+        binding_curse,
+        sharpness,
+        smite,
+        bane_of_arthropods,
+        knockback,
+        fire_aspect,
+        looting,
+        sweeping,
+        efficiency,
+        silk_touch,
+        unbreaking,
+        fortune,
+        power,
+        punch,
+        flame,
+        infinity,
+        luck_of_the_sea,
+        lure,
+        loyalty,
+        impaling,
+        riptide,
+        channeling,
+        mending,
+        vanishing_curse,
+        multishot,
+        piercing,
+        quick_charge,
+        soul_speed
+    }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Base.Block;
 using MinecraftCommandHelper3Core.Base.Entity;
-using MinecraftCommandHelper3Core.Base.Item;
 using MinecraftCommandHelper3Core.Enum;
 using MinecraftCommandHelper3Core.Function;
 using Newtonsoft.Json;

@@ -47,7 +47,7 @@ namespace MinecraftCommandHelper3Core.Base.Entity
         /// <summary>
         /// 丟棄的物品
         /// </summary>
-        public Item DropItem { get; set; }
+        public Other.Item DropItem { get; set; }
 
         /// <summary>
         /// 經驗球

@@ -3,7 +3,6 @@ using System.Linq;
 
 using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Other.Function;
-using MinecraftCommandHelper3Core.Static;
 
 using Newtonsoft.Json;
 

@@ -5,7 +5,6 @@ using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Enum;
 using MinecraftCommandHelper3Core.Function.Block;
 using MinecraftCommandHelper3Core.Function.Entity;
-using MinecraftCommandHelper3Core.Static;
 
 namespace MinecraftCommandHelper3Core.Function
 {

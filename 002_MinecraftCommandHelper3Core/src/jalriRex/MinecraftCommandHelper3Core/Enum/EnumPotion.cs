@@ -55,4 +55,51 @@ namespace MinecraftCommandHelper3Core.Enum
             };
         }
     }
+
+    public enum EnumPotion
+    {
+        empty,
+        water,
+        mundane,
+        thick,
+        awkward,
+        night_vision,
+        long_night_vision,
+        invisibility,
+        long_invisibility,
+        leaping,
+        strong_leaping,
+        long_leaping,
+        fire_resistance,
+        long_fire_resistance,
+        swiftness,
+        strong_swiftness,
+        long_swiftness,
+        slowness,
+        strong_slowness,
+        long_slowness,
+        turtle_master,
+        strong_turtle_master,
+        long_turtle_master,
+        water_breathing,
+        long_water_breathing,
+        healing,
+        strong_healing,
+        harming,
+        strong_harming,
+        poison,
+        strong_poison,
+        long_poison,
+        regeneration,
+        strong_regeneration,
+        long_regeneration,
+        strength,
+        strong_strength,
+        long_strength,
+        weakness,
+        long_weakness,
+        luck,
+        slow_falling,
+        long_slow_falling
+    }
 }

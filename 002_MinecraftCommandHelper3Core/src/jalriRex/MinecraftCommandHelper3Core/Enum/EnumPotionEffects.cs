@@ -44,4 +44,40 @@ namespace MinecraftCommandHelper3Core.Enum
             };
         }
     }
+
+    public enum EnumPotionEffects
+    {
+        speed = 1,
+        slowness,
+        haste,
+        mining_fatigue,
+        strength,
+        instant_health,
+        instant_damage,
+        jump_boost,
+        nausea,
+        regeneration,
+        resistance,
+        fire_resistance,
+        water_breathing,
+        invisibility,
+        blindness,
+        night_vision,
+        hunger,
+        weakness,
+        poison,
+        wither,
+        health_boost,
+        absorption,
+        saturation,
+        glowing,
+        levitation,
+        luck,
+        unluck,
+        slow_falling,
+        conduit_power,
+        dolphins_grace,
+        bad_omen,
+        hero_of_the_village
+    }
 }

@@ -7,11 +7,11 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (cat.MobsBreed != null)
             {
-                l.Add(Mob.FuncMobsBreed.MobsBreed(cat.MobsBreed));
+                l.Add(FuncMobsBreed.MobsBreed(cat.MobsBreed));
             }
             if (cat.MobsTamed != null)
             {
-                l.Add(Mob.FuncMobsTamed.MobsTamed(cat.MobsTamed));
+                l.Add(FuncMobsTamed.MobsTamed(cat.MobsTamed));
             }
             if (cat.CatType.HasValue)
             {

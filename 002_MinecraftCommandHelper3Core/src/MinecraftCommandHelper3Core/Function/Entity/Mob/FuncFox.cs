@@ -7,11 +7,11 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (fox.MobsBreed != null)
             {
-                l.Add(Mob.FuncMobsBreed.MobsBreed(fox.MobsBreed));
+                l.Add(FuncMobsBreed.MobsBreed(fox.MobsBreed));
             }
             if (fox.Trusted != null)
             {
-                l.Add(Other.FuncUuidLeastMost.UuidLeastMost(fox.Trusted, "Trusted\u200C"));
+                l.Add(FuncUuidLeastMost.UuidLeastMost(fox.Trusted, "Trusted\u200C"));
             }
             if (fox.Sleeping.HasValue)
             {

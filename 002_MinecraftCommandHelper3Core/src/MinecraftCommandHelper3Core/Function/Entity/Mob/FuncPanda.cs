@@ -7,7 +7,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (panda.MobsBreed != null)
             {
-                l.Add(Mob.FuncMobsBreed.MobsBreed(panda.MobsBreed));
+                l.Add(FuncMobsBreed.MobsBreed(panda.MobsBreed));
             }
             if (panda.MainGene.HasValue)
             {

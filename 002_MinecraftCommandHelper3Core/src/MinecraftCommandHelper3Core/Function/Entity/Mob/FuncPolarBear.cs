@@ -7,7 +7,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (polarBear.MobsBreed != null)
             {
-                l.Add(Mob.FuncMobsBreed.MobsBreed(polarBear.MobsBreed));
+                l.Add(FuncMobsBreed.MobsBreed(polarBear.MobsBreed));
             }
             return string.Join(",", l);
         }

@@ -7,7 +7,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (ravager.MobsRaid != null)
             {
-                l.Add(Mob.FuncMobsRaid.MobsRaid(ravager.MobsRaid));
+                l.Add(FuncMobsRaid.MobsRaid(ravager.MobsRaid));
             }
             if (ravager.AttackTick.HasValue)
             {

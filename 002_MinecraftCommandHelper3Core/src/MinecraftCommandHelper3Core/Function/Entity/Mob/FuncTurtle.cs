@@ -7,7 +7,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (turtle.MobsBreed != null)
             {
-                l.Add(Mob.FuncMobsBreed.MobsBreed(turtle.MobsBreed));
+                l.Add(FuncMobsBreed.MobsBreed(turtle.MobsBreed));
             }
             if (turtle.HasEgg.HasValue)
             {

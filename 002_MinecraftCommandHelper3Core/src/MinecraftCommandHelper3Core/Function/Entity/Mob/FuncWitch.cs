@@ -7,7 +7,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Mob
             var l = new System.Collections.Generic.List<string>();
             if (witch.MobsRaid != null)
             {
-                l.Add(Mob.FuncMobsRaid.MobsRaid(witch.MobsRaid));
+                l.Add(FuncMobsRaid.MobsRaid(witch.MobsRaid));
             }
             return string.Join(",", l);
         }

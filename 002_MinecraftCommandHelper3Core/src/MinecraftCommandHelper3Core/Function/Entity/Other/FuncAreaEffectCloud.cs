@@ -27,7 +27,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Other
             }
             if (areaEffectCloud.Owner != null)
             {
-                l.Add(Other.FuncUuidLeastMost.UuidLeastMost(areaEffectCloud.Owner, "Owner\u200C"));
+                l.Add(FuncUuidLeastMost.UuidLeastMost(areaEffectCloud.Owner, "Owner\u200C"));
             }
             if (areaEffectCloud.DurationOnUse.HasValue)
             {
@@ -53,7 +53,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Other
             }
             if (areaEffectCloud.PotionEffects != null)
             {
-                l.Add(Other.FuncItemPotion.ItemPotion(areaEffectCloud.PotionEffects));
+                l.Add(FuncItemPotion.ItemPotion(areaEffectCloud.PotionEffects));
             }
             return string.Join(",", l);
         }

@@ -35,11 +35,11 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Other
             }
             if (armorStand.HandItems != null)
             {
-                l.Add(Other.FuncEquipment.EquipmentHand(armorStand.HandItems));
+                l.Add(FuncEquipment.EquipmentHand(armorStand.HandItems));
             }
             if (armorStand.ArmorItems != null)
             {
-                l.Add(Other.FuncEquipment.EquipmentArmor(armorStand.ArmorItems));
+                l.Add(FuncEquipment.EquipmentArmor(armorStand.ArmorItems));
             }
             if (armorStand.Marker.HasValue)
             {

@@ -11,7 +11,7 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Other
             }
             if (evocationFangs.UuidLeastMost != null)
             {
-                l.Add(Other.FuncUuidLeastMost.UuidLeastMost(evocationFangs.UuidLeastMost, "Owner"));
+                l.Add(FuncUuidLeastMost.UuidLeastMost(evocationFangs.UuidLeastMost, "Owner"));
             }
             return string.Join(",", l);
         }

@@ -1,0 +1,39 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumKeybind
+    {
+        key_forward,
+        key_left,
+        key_back,
+        key_right,
+        key_jump,
+        key_sneak,
+        key_sprint,
+        key_inventory,
+        key_swapHands,
+        key_drop,
+        key_use,
+        key_attack,
+        key_pickItem,
+        key_chat,
+        key_playerlist,
+        key_command,
+        key_screenshot,
+        key_togglePerspective,
+        key_smoothCamera,
+        key_fullscreen,
+        key_spectatorOutlines,
+        key_hotbar_1,
+        key_hotbar_2,
+        key_hotbar_3,
+        key_hotbar_4,
+        key_hotbar_5,
+        key_hotbar_6,
+        key_hotbar_7,
+        key_hotbar_8,
+        key_hotbar_9,
+        key_saveToolbarActivator,
+        key_loadToolbarActivator,
+        key_advancements
+    }
+}

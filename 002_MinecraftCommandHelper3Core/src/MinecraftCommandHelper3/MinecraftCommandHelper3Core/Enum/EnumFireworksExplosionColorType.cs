@@ -1,0 +1,9 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumFireworksExplosionColorType
+    {
+        I,
+        B,
+        L
+    }
+}

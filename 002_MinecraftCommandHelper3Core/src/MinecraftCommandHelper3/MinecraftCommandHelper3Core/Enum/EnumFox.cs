@@ -1,0 +1,8 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumFox
+    {
+        red,
+        snow
+    }
+}

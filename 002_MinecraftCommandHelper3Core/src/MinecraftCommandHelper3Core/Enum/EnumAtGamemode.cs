@@ -1,0 +1,10 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumAtGamemode
+    {
+        survival,
+        creative,
+        adventure,
+        spectator
+    }
+}

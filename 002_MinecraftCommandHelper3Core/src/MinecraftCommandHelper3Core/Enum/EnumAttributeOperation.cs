@@ -1,0 +1,9 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumAttributeOperation
+    {
+        Additive,
+        Multiplicative,
+        Multiplicative2
+    }
+}

@@ -1,0 +1,13 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumRabbitType
+    {
+        Brown,
+        White,
+        Black,
+        BlackAndWhite,
+        Gold,
+        SaltAndPepper,
+        TheKillerBunny = 99
+    }
+}

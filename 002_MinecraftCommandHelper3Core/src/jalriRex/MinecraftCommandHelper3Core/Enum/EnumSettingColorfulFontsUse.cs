@@ -1,0 +1,8 @@
+namespace MinecraftCommandHelper3Core.Enum
+{
+    public enum EnumSettingColorfulFontsUse
+    {
+        CB,
+        Sign
+    }
+}
