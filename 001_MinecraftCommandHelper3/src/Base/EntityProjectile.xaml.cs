@@ -36,7 +36,7 @@ namespace MinecraftCommandHelper3.Base
 		private Trident _trident = new Trident();
 		private ItemSlot _tridentItem = new ItemSlot();
 
-		public EntityProjectile(EnumEntities entities = EnumEntities.Arrow)
+		public EntityProjectile(EnumEntities entities = EnumEntities.arrow)
 		{
 			InitializeComponent();
 			_entities = entities;
@@ -109,30 +109,30 @@ namespace MinecraftCommandHelper3.Base
 			Trident.Visibility = Visibility.Collapsed;
 			switch (_entities)
 			{
-				case EnumEntities.Arrow:
-				case EnumEntities.SpectralArrow:
+				case EnumEntities.arrow:
+				case EnumEntities.spectral_arrow:
 					Arrow.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.SmallFireball:
-                case EnumEntities.DragonFireball:
-                case EnumEntities.LargeFireball:
-                case EnumEntities.WitherSkull:
+				case EnumEntities.small_fireball:
+                case EnumEntities.dragon_fireball:
+                case EnumEntities.fireball:
+                case EnumEntities.wither_skull:
 					Fireball.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.LlamaSpit:
+				case EnumEntities.llama_spit:
 					LlamaSpit.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.Snowball:
-                case EnumEntities.Egg:
-                case EnumEntities.EnderPearl:
-                case EnumEntities.ExperienceBottle:
-                case EnumEntities.Potion:
+				case EnumEntities.snowball:
+                case EnumEntities.egg:
+                case EnumEntities.ender_pearl:
+                case EnumEntities.experience_bottle:
+                case EnumEntities.potion:
                     Egg.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.ShulkerBullet:
+				case EnumEntities.shulker_bullet:
 					Bullet.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.Trident:
+				case EnumEntities.trident:
 					Arrow.Visibility = Visibility.Visible;
 					Trident.Visibility = Visibility.Visible;
 					break;
@@ -395,7 +395,7 @@ namespace MinecraftCommandHelper3.Base
 					var slot = new ItemSlot
 					{
 						Count = _potionItem.Count,
-						Id = _potionItem.Id == 0 ? EnumItems.minecraft_potion : _potionItem.Id,
+						Id = _potionItem.Id == 0 ? EnumItems.potion : _potionItem.Id,
 						Slot = _potionItem.Slot
 					};
 					if (_potionItem.Tag != null)
@@ -509,8 +509,8 @@ namespace MinecraftCommandHelper3.Base
 				var itemBox = new Item { Owner = this };
 				itemBox.Loaded += (o, args) =>
 				{
-					if (_tridentItem.Id == EnumItems.minecraft_air)
-						_tridentItem.Id = EnumItems.minecraft_trident;
+					if (_tridentItem.Id == EnumItems.air)
+						_tridentItem.Id = EnumItems.trident;
 					itemBox.SetResult(_tridentItem);
 				};
 				itemBox.Closed += (o, args) =>

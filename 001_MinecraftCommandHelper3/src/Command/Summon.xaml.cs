@@ -134,67 +134,75 @@ namespace MinecraftCommandHelper3.Command
 
                 switch (entity)
                 {
-                    case EnumEntities.Bat:
-                    case EnumEntities.Blaze:
-                    case EnumEntities.Cat:
-                    case EnumEntities.CaveSpider:
-                    case EnumEntities.Chicken:
-                    case EnumEntities.Cod:
-                    case EnumEntities.Cow:
-                    case EnumEntities.Creeper:
-                    case EnumEntities.Dolphin:
-                    case EnumEntities.Donkey:
-                    case EnumEntities.Drowned:
-                    case EnumEntities.ElderGuardian:
-                    case EnumEntities.EnderDragon:
-                    case EnumEntities.Enderman:
-                    case EnumEntities.Endermite:
-                    case EnumEntities.Evoker:
-                    case EnumEntities.Ghast:
-                    case EnumEntities.Giant:
-                    case EnumEntities.Guardian:
-                    case EnumEntities.Horse:
-                    case EnumEntities.Husk:
-                    case EnumEntities.Illusioner:
-                    case EnumEntities.IronGolem:
-                    case EnumEntities.Llama:
-                    case EnumEntities.MagmaCube:
-                    case EnumEntities.Mooshroom:
-                    case EnumEntities.Mule:
-                    case EnumEntities.Ocelot:
-                    case EnumEntities.Panda:
-                    case EnumEntities.Parrot:
-                    case EnumEntities.Phantom:
-                    case EnumEntities.Pig:
-                    case EnumEntities.Pillager:
-                    case EnumEntities.PolarBear:
-                    case EnumEntities.Pufferfish:
-                    case EnumEntities.Rabbit:
-                    case EnumEntities.Ravager:
-                    case EnumEntities.Salmon:
-                    case EnumEntities.Sheep:
-                    case EnumEntities.Shulker:
-                    case EnumEntities.Silverfish:
-                    case EnumEntities.Skeleton:
-                    case EnumEntities.SkeletonHorse:
-                    case EnumEntities.Slime:
-                    case EnumEntities.SnowGolem:
-                    case EnumEntities.Spider:
-                    case EnumEntities.Squid:
-                    case EnumEntities.Stray:
-                    case EnumEntities.TropicalFish:
-                    case EnumEntities.Turtle:
-                    case EnumEntities.Vex:
-                    case EnumEntities.Villager:
-                    case EnumEntities.Vindicator:
-                    case EnumEntities.Witch:
-                    case EnumEntities.Wither:
-                    case EnumEntities.WitherSkeleton:
-                    case EnumEntities.Wolf:
-                    case EnumEntities.Zombie:
-                    case EnumEntities.ZombieHorse:
-                    case EnumEntities.ZombiePigman:
-                    case EnumEntities.ZombieVillager:
+                    case EnumEntities.bat:
+                    case EnumEntities.blaze:
+                    case EnumEntities.cat:
+                    case EnumEntities.cave_spider:
+                    case EnumEntities.chicken:
+                    case EnumEntities.cod:
+                    case EnumEntities.cow:
+                    case EnumEntities.creeper:
+                    case EnumEntities.dolphin:
+                    case EnumEntities.donkey:
+                    case EnumEntities.drowned:
+                    case EnumEntities.elder_guardian:
+                    case EnumEntities.ender_dragon:
+                    case EnumEntities.enderman:
+                    case EnumEntities.endermite:
+                    case EnumEntities.evoker:
+                    case EnumEntities.ghast:
+                    case EnumEntities.giant:
+                    case EnumEntities.guardian:
+                    case EnumEntities.horse:
+                    case EnumEntities.husk:
+                    case EnumEntities.illusioner:
+                    case EnumEntities.iron_golem:
+                    case EnumEntities.llama:
+                    case EnumEntities.magma_cube:
+                    case EnumEntities.mooshroom:
+                    case EnumEntities.mule:
+                    case EnumEntities.ocelot:
+                    case EnumEntities.panda:
+                    case EnumEntities.parrot:
+                    case EnumEntities.phantom:
+                    case EnumEntities.pig:
+                    case EnumEntities.pillager:
+                    case EnumEntities.polar_bear:
+                    case EnumEntities.pufferfish:
+                    case EnumEntities.rabbit:
+                    case EnumEntities.ravager:
+                    case EnumEntities.salmon:
+                    case EnumEntities.sheep:
+                    case EnumEntities.shulker:
+                    case EnumEntities.silverfish:
+                    case EnumEntities.skeleton:
+                    case EnumEntities.skeleton_horse:
+                    case EnumEntities.slime:
+                    case EnumEntities.snowman:
+                    case EnumEntities.spider:
+                    case EnumEntities.squid:
+                    case EnumEntities.stray:
+                    case EnumEntities.tropical_fish:
+                    case EnumEntities.turtle:
+                    case EnumEntities.vex:
+                    case EnumEntities.villager:
+                    case EnumEntities.vindicator:
+                    case EnumEntities.witch:
+                    case EnumEntities.wither:
+                    case EnumEntities.wither_skeleton:
+                    case EnumEntities.wolf:
+                    case EnumEntities.zombie:
+                    case EnumEntities.zombie_horse:
+                    case EnumEntities.zombified_piglin:
+                    case EnumEntities.zombie_villager:
+                    case EnumEntities.piglin:
+                    case EnumEntities.bee:
+                    case EnumEntities.trader_llama:
+                    case EnumEntities.wandering_trader:
+                    case EnumEntities.fox:
+                    case EnumEntities.strider:
+                    case EnumEntities.zoglin:
+                    case EnumEntities.hoglin:
                         {
                             Base.Mobs uniMobBox = new Base.Mobs(entity)
                             {
@@ -222,20 +230,20 @@ namespace MinecraftCommandHelper3.Command
                             uniMobBox.Show();
                         }
                         break;
-                    case EnumEntities.Snowball:
-                    case EnumEntities.Fireball:
-                    case EnumEntities.SmallFireball:
-                    case EnumEntities.DragonFireball:
-                    case EnumEntities.WitherSkull:
-                    case EnumEntities.Arrow:
-                    case EnumEntities.Egg:
-                    case EnumEntities.SpectralArrow:
-                    case EnumEntities.EthernalPearl:
-                    case EnumEntities.LingeringPotion:
-                    case EnumEntities.ExpBottle:
-                    case EnumEntities.Trident:
-                    case EnumEntities.ShulkerBullet:
-                    case EnumEntities.Tnt:
+                    case EnumEntities.snowball:
+                    case EnumEntities.fireball:
+                    case EnumEntities.small_fireball:
+                    case EnumEntities.dragon_fireball:
+                    case EnumEntities.wither_skull:
+                    case EnumEntities.arrow:
+                    case EnumEntities.egg:
+                    case EnumEntities.spectral_arrow:
+                    case EnumEntities.ender_pearl:
+                    case EnumEntities.potion:
+                    case EnumEntities.experience_bottle:
+                    case EnumEntities.trident:
+                    case EnumEntities.shulker_bullet:
+                    case EnumEntities.llama_spit:
                         {
                             Base.EntityProjectile uniProjBox = new Base.EntityProjectile(entity)
                             {
@@ -263,14 +271,14 @@ namespace MinecraftCommandHelper3.Command
                             uniProjBox.Show();
                         }
                         break;
-                    case EnumEntities.Boat:
-                    case EnumEntities.Minecart:
-                    case EnumEntities.CmFurnace:
-                    case EnumEntities.CmChest:
-                    case EnumEntities.CmTnt:
-                    case EnumEntities.CmHopper:
-                    case EnumEntities.CmMobSpawner:
-                    case EnumEntities.CmCommandBlock:
+                    case EnumEntities.boat:
+                    case EnumEntities.minecart:
+                    case EnumEntities.furnace_minecart:
+                    case EnumEntities.chest_minecart:
+                    case EnumEntities.tnt_minecart:
+                    case EnumEntities.hopper_minecart:
+                    case EnumEntities.spawner_minecart:
+                    case EnumEntities.command_block_minecart:
                         {
                             Base.EntityVehicle uniVehicleBox = new Base.EntityVehicle(entity)
                             {
@@ -298,20 +306,19 @@ namespace MinecraftCommandHelper3.Command
                             uniVehicleBox.Show();
                         }
                         break;
-                    case EnumEntities.AreaEffectCloud:
-                    case EnumEntities.ArmorStand:
-                    case EnumEntities.EnderCrystal:
-                    case EnumEntities.EvocationFangs:
-                    case EnumEntities.FallingBlock:
-                    case EnumEntities.FireworksRocket:
-                    case EnumEntities.LightningBolt:
-                    case EnumEntities.LlamaSpit:
-                    case EnumEntities.EyeOfEnderSignal:
-                    case EnumEntities.SplashPotion:
-                    case EnumEntities.SynthesizeVehicles:
-                    case EnumEntities.SynthesizeMobs:
-                    case EnumEntities.SynthesizeProjectiles:
-                    case EnumEntities.Player:
+                    case EnumEntities.area_effect_cloud:
+                    case EnumEntities.armor_stand:
+                    case EnumEntities.end_crystal:
+                    case EnumEntities.evoker_fangs:
+                    case EnumEntities.falling_block:
+                    case EnumEntities.firework_rocket:
+                    case EnumEntities.lightning_bolt:
+                    case EnumEntities.tnt:
+                    case EnumEntities.eye_of_ender:
+                    case EnumEntities.item_frame:
+                    case EnumEntities.item:
+                    case EnumEntities.painting:
+                    case EnumEntities.experience_orb:
                         {
                             Base.EntityOther uniOtherBox = new Base.EntityOther(entity)
                             {
@@ -475,7 +482,7 @@ namespace MinecraftCommandHelper3.Command
             }
 
             this._entity           = EntityPassenger.Passenger();
-            this._summon.Entity    = EnumEntities.SynthesizeVehicles;
+            this._summon.Entity    = EnumEntities.area_effect_cloud;
             this.ResultChanged();
         }
 

@@ -74,7 +74,7 @@ namespace MinecraftCommandHelper3.Base
         //Tnt
         private Tnt _tnt = new Tnt();
 
-        public EntityOther(EnumEntities entity = EnumEntities.AreaEffectCloud)
+        public EntityOther(EnumEntities entity = EnumEntities.area_effect_cloud)
         {
             InitializeComponent();
 
@@ -301,40 +301,40 @@ namespace MinecraftCommandHelper3.Base
 
             switch (_entity)
             {
-                case EnumEntities.AreaEffectCloud:
+                case EnumEntities.area_effect_cloud:
                     AreaEffectCloudTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.ArmorStand:
+                case EnumEntities.armor_stand:
                     ArmorStandTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EnderCrystal:
+                case EnumEntities.end_crystal:
                     EnderCrystalTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EnderEye:
+                case EnumEntities.eye_of_ender:
                     EnderEyeTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EvocationFangs:
+                case EnumEntities.evoker_fangs:
                     EvocationFangTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.FireworksRocketEntity:
+                case EnumEntities.firework_rocket:
                     FireworkRocketTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.FallingSand:
+                case EnumEntities.falling_block:
                     SandTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.ItemFrame:
+                case EnumEntities.item_frame:
                     ItemFrameTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.Item:
+                case EnumEntities.item:
                     ItemTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.XpOrb:
+                case EnumEntities.experience_orb:
                     OrbTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.Painting:
+                case EnumEntities.painting:
                     PaintingTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.Tnt:
+                case EnumEntities.tnt:
                     TntTab.Visibility = Visibility.Visible;
                     break;
             }

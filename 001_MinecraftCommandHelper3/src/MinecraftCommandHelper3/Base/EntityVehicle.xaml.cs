@@ -12,10 +12,9 @@ using MinecraftCommandHelper3Core.Base.Entity;
 using MinecraftCommandHelper3Core.Base.Entity.Vehicles;
 using MinecraftCommandHelper3Core.Enum;
 using MinecraftCommandHelper3Core.Function.Entity;
-using MinecraftCommandHelper3Core.Function.Item;
 using MinecraftCommandHelper3Core.Util;
-using MinecraftCommandHelper3Core.Design;
 using ItemSlot = MinecraftCommandHelper3Core.Base.ItemSlot;
+using Item = MinecraftCommandHelper3.Command.Item;
 
 namespace MinecraftCommandHelper3.Base
 {
@@ -38,7 +37,7 @@ namespace MinecraftCommandHelper3.Base
         private MinecartSpawner _spawner = new MinecartSpawner();
         private MinecartTnt _tnt = new MinecartTnt();
 
-        public EntityVehicle(EnumEntities entities = EnumEntities.EntityBoat)
+        public EntityVehicle(EnumEntities entities = EnumEntities.boat)
         {
             InitializeComponent();
             _entities = entities;
@@ -107,23 +106,23 @@ namespace MinecraftCommandHelper3.Base
                 };
                 ItemListbox.Items.Add(string.Join(" ", list));
             }
-            _tnt.Minecarts = (_entities == EnumEntities.EntityMinecartTnt && !_minecart.IsEmpty()) ? _minecart : null;
+            _tnt.Minecarts = (_entities == EnumEntities.tnt_minecart && !_minecart.IsEmpty()) ? _minecart : null;
             _universalVehicles.MinecartTnt = _tnt.IsEmpty() ? null : _tnt;
-            _spawner.Minecarts = (_entities == EnumEntities.EntityMinecartSpawner && !_minecart.IsEmpty()) ? _minecart : null;
+            _spawner.Minecarts = (_entities == EnumEntities.spawner_minecart && !_minecart.IsEmpty()) ? _minecart : null;
             _universalVehicles.MinecartSpawner = (Spawner.IsChecked.Value && !_spawner.IsEmpty()) ? _spawner : null;
-            _hopper.Items = (_entities == EnumEntities.EntityMinecartHopper && _itemSlots.Count > 0) ? _itemSlots : null;
-            _hopper.Minecarts = (_entities == EnumEntities.EntityMinecartHopper && !_minecart.IsEmpty()) ? _minecart : null;
-            _universalVehicles.MinecartHopper = (_entities == EnumEntities.EntityMinecartHopper && !_hopper.IsEmpty()) ? _hopper : null;
-            _furnace.Minecarts = (_entities == EnumEntities.EntityMinecartFurnace && !_minecart.IsEmpty()) ? _minecart : null;
+            _hopper.Items = (_entities == EnumEntities.hopper_minecart && _itemSlots.Count > 0) ? _itemSlots : null;
+            _hopper.Minecarts = (_entities == EnumEntities.hopper_minecart && !_minecart.IsEmpty()) ? _minecart : null;
+            _universalVehicles.MinecartHopper = (_entities == EnumEntities.hopper_minecart && !_hopper.IsEmpty()) ? _hopper : null;
+            _furnace.Minecarts = (_entities == EnumEntities.furnace_minecart && !_minecart.IsEmpty()) ? _minecart : null;
             _universalVehicles.MinecartFurnace = _furnace.IsEmpty() ? null : _furnace;
-            _command.Minecarts = (_entities == EnumEntities.EntityMinecartCommand && !_minecart.IsEmpty()) ? _minecart : null;
+            _command.Minecarts = (_entities == EnumEntities.command_block_minecart && !_minecart.IsEmpty()) ? _minecart : null;
             _universalVehicles.MinecartCommand = _command.IsEmpty() ? null : _command;
-            _chest.Items = (_entities == EnumEntities.EntityMinecartChest && _itemSlots.Count > 0) ? _itemSlots : null;
-            _chest.Minecarts = (_entities == EnumEntities.EntityMinecartChest && !_minecart.IsEmpty()) ? _minecart : null;
-            _universalVehicles.MinecartChest = ((_entities == EnumEntities.EntityMinecartChest) && !_chest.IsEmpty()) ? _chest : null;
+            _chest.Items = (_entities == EnumEntities.chest_minecart && _itemSlots.Count > 0) ? _itemSlots : null;
+            _chest.Minecarts = (_entities == EnumEntities.chest_minecart && !_minecart.IsEmpty()) ? _minecart : null;
+            _universalVehicles.MinecartChest = ((_entities == EnumEntities.chest_minecart) && !_chest.IsEmpty()) ? _chest : null;
             _universalVehicles.Boat = _boat.IsEmpty() ? null : _boat;
 
-            if (_entities == EnumEntities.EntityOtherMinecart)
+            if (_entities == EnumEntities.minecart)
             {
                 _tnt.Minecarts = (!_minecart.IsEmpty()) ? _minecart : null;
                 _universalVehicles.MinecartTnt = _tnt.IsEmpty() ? null : _tnt;
@@ -148,26 +147,26 @@ namespace MinecraftCommandHelper3.Base
             TntTab.Visibility = Visibility.Collapsed;
             switch (_entities)
             {
-                case EnumEntities.EntityBoat:
+                case EnumEntities.boat:
                     BoatTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EntityMinecartChest:
+                case EnumEntities.chest_minecart:
                     ChestTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EntityMinecartCommand:
+                case EnumEntities.command_block_minecart:
                     CmdTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EntityMinecartFurnace:
+                case EnumEntities.furnace_minecart:
                     FurnaceTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EntityMinecartHopper:
+                case EnumEntities.hopper_minecart:
                     ChestTab.Visibility = Visibility.Visible;
                     HopperTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EntityMinecartSpawner:
+                case EnumEntities.spawner_minecart:
                     SpawnerTab.Visibility = Visibility.Visible;
                     break;
-                case EnumEntities.EntityMinecartTnt:
+                case EnumEntities.tnt_minecart:
                     TntTab.Visibility = Visibility.Visible;
                     break;
             }
@@ -254,7 +253,7 @@ namespace MinecraftCommandHelper3.Base
 
         private void LootTable_TextChanged(object sender, TextChangedEventArgs e)
         {
-            if (_entities == EnumEntities.EntityMinecartChest)
+            if (_entities == EnumEntities.chest_minecart)
             {
                 _chest.LootTable = LootTable.Text;
             }
@@ -267,7 +266,7 @@ namespace MinecraftCommandHelper3.Base
 
         private void LootTableSeed_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double?> e)
         {
-            if (_entities == EnumEntities.EntityMinecartChest)
+            if (_entities == EnumEntities.chest_minecart)
             {
                 _chest.LootTableSeed = (long?) LootTableSeed.Value;
             }
@@ -350,7 +349,7 @@ namespace MinecraftCommandHelper3.Base
         {
             if (Spawner.IsChecked.Value)
             {
-                var entityblockBox = new BlockEntity(EnumItems.mob_spawner) {Owner = this};
+                var entityblockBox = new BlockEntity(EnumItems.spawner) {Owner = this};
                 entityblockBox.Loaded += (o, args) =>
                 {
                     entityblockBox.SetResult(new Block() { Spawner = _spawner });
