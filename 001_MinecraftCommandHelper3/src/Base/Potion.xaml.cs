@@ -65,7 +65,7 @@ namespace MinecraftCommandHelper3.Base
         private void ResultChanged()
         {
             ResultListbox.Items.Clear();
-            if (_item == EnumItems.SuspiciousStew)
+            if (_item == EnumItems.suspicious_stew)
             {
                 foreach (var o in _stews)
                 {
@@ -95,7 +95,7 @@ namespace MinecraftCommandHelper3.Base
         private void AddBtn_Click(object sender, RoutedEventArgs e)
         {
             if (Effectbox.SelectedIndex == -1) return;
-            if (_item == EnumItems.SuspiciousStew)
+            if (_item == EnumItems.suspicious_stew)
             {
                 var stew = new SuspiciousStewEffect
                 {
@@ -127,7 +127,7 @@ namespace MinecraftCommandHelper3.Base
         {
             if (ResultListbox.SelectedIndex != -1)
             {
-                if (_item == EnumItems.SuspiciousStew)
+                if (_item == EnumItems.suspicious_stew)
                 {
                     _stews.RemoveAt(ResultListbox.SelectedIndex);
                 }

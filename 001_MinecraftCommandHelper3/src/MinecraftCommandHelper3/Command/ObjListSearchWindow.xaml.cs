@@ -48,7 +48,7 @@ namespace MinecraftCommandHelper3.Command
         /// </summary>
         public List<ObjList> SearchResult()
         {
-            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "SampleUser")
+            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "PelreNix")
             {
                 // 未捐助账户则重置搜素模式
                 searchMode = false;

@@ -62,7 +62,7 @@ namespace MinecraftCommandHelper3.Command
             {
                 _particle.ParticleName = (EnumParticle)((ObjList)ParticleSelector.SelectedItem).EnumValue;
 
-                if (_particle.ParticleName == EnumParticle.block || _particle.ParticleName == EnumParticle.blockmarker || _particle.ParticleName == EnumParticle.falling_dust)
+                if (_particle.ParticleName == EnumParticle.block || _particle.ParticleName == EnumParticle.item || _particle.ParticleName == EnumParticle.falling_dust)
                 {
                     BlockItemFdName.IsEnabled = true;
                     DustRed.IsEnabled = false;
@@ -94,7 +94,7 @@ namespace MinecraftCommandHelper3.Command
 
         private void ParticleSelector_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "SampleUser")
+            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "PelreNix")
             {
                 DialogManager.ShowMessageAsync(this, "错误", "搜索功能是捐助后开放的便捷功能。", MessageDialogStyle.Affirmative,
                     new MetroDialogSettings()
@@ -173,8 +173,8 @@ namespace MinecraftCommandHelper3.Command
 
         private void XyzDRightClick(MouseButtonEventArgs e)
         {
-            if (_particle.ParticleName != EnumParticle.dust_colored_transition &&
-                _particle.ParticleName != EnumParticle.dust_color_transition)
+            if (_particle.ParticleName != EnumParticle.entity_effect &&
+                _particle.ParticleName != EnumParticle.ambient_entity_effect)
             {
                 return;
             }
@@ -270,7 +270,7 @@ namespace MinecraftCommandHelper3.Command
 
         private void BlockItemFdName_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "SampleUser")
+            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "PelreNix")
             {
                 DialogManager.ShowMessageAsync(this, "错误", "搜索功能是捐助后开放的便捷功能。", MessageDialogStyle.Affirmative,
                     new MetroDialogSettings()

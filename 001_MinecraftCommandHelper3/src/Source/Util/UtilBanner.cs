@@ -50,14 +50,14 @@ namespace MinecraftCommandHelper3.Util
                 foreach (BannerPattern pattern in patternsList)
                 {
                     //Gradient，直接加色
-                    if (pattern.Pattern == EnumPatterns.GRADIENT)
+                    if (pattern.Pattern == EnumPatterns.gra)
                     {
                         byte[] colorBanner = EnumColorWoolLang.GetBannerColor(pattern.Color);
                         imageSource = ImageFix.Merger(imageSource,
                             ImageFix.ChangeColor(BannerGet(pattern.Pattern), new byte[] { colorBanner[2], colorBanner[1], colorBanner[0], 255 }, true));
                     }
                     //反向Gradient，直接加色
-                    else if (pattern.Pattern == EnumPatterns.GRADIENT_UP)
+                    else if (pattern.Pattern == EnumPatterns.gru)
                     {
                         byte[] colorBanner = EnumColorWoolLang.GetBannerColor(pattern.Color);
                         imageSource = ImageFix.Merger(imageSource,

@@ -26,22 +26,22 @@ namespace MinecraftCommandHelper3
 
         private void TbMcbbs_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            Process.Start("http://www.mcbbs.net/thread-381131-1-1.html");
+            Process.Start(new ProcessStartInfo("http://www.mcbbs.net/thread-381131-1-1.html") { UseShellExecute = true });
         }
 
         private void TbNetease_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            Process.Start("http://mc.netease.com/thread-9459-1-1.html");
+            Process.Start(new ProcessStartInfo("http://mc.netease.com/thread-9459-1-1.html") { UseShellExecute = true });
         }
 
         private void TbGithub_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            Process.Start("https://github.com/TeldeTor/TeldeTor");
+            Process.Start(new ProcessStartInfo("https://github.com/TeldeTor/TeldeTor") { UseShellExecute = true });
         }
 
         private void TbDiscord_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            Process.Start("https://discord.gg/sTvp4kR");
+            Process.Start(new ProcessStartInfo("https://discord.gg/sTvp4kR") { UseShellExecute = true });
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace MinecraftCommandHelper3
 
         private void UpdateDndGithubBtn_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://github.com/TeldeTor/TeldeTor");
+            Process.Start(new ProcessStartInfo("https://github.com/TeldeTor/TeldeTor") { UseShellExecute = true });
         }
 
         private async void UpdateAccountBtn_Click(object sender, RoutedEventArgs e)

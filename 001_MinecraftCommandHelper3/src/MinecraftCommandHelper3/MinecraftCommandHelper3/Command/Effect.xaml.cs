@@ -73,163 +73,139 @@ namespace MinecraftCommandHelper3.Command
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Absorption)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.absorption)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 35, 36, 248, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Blindness)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.blindness)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 39, 42, 53, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.ConduitPower)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.conduit_power)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 97, 160, 148, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.DolphinsGrace)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.dolphins_grace)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 74, 29, 85, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.FatalPoison)
-            {
-                var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 129, 108, 90, 255 });
-                draw = draw.ChangeSize(8);
-                ImgBox.Source = draw; return;
-            }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Fire_Resistance)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.fire_resistance)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 83, 118, 88, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Haste)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.haste)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 67, 192, 217, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Health_Boost)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.health_boost)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 58, 154, 228, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Hunger)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.hunger)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 58, 69, 153, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Instant_Damage)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.instant_damage)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 35, 36, 147, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Invisibility)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.invisibility)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 77, 164, 192, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.JumpBoost)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.jump_boost)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 255, 255, 206, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Levitation)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.levitation)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 58, 69, 153, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.NightVision)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.night_vision)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 171, 92, 205, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Poison)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.poison)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 35, 125, 248, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Regeneration)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.regeneration)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 35, 31, 31, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Resistance)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.resistance)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 153, 82, 46, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Saturation)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.saturation)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 9, 10, 67, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Slowness)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.slowness)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 35, 36, 248, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Speed)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.speed)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 198, 175, 124, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.SpeedBoost)
-            {
-                var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 151, 98, 120, 255 });
-                draw = draw.ChangeSize(8);
-                ImgBox.Source = draw; return;
-            }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Strength)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.strength)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 23, 66, 74, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Trial_Omen)
-            {
-                var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 0, 153, 51, 255 });
-                draw = draw.ChangeSize(8);
-                ImgBox.Source = draw; return;
-            }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Unluck)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.unluck)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 72, 77, 72, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.UseEnergy)
-            {
-                var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 161, 31, 31, 255 });
-                draw = draw.ChangeSize(8);
-                ImgBox.Source = draw; return;
-            }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Weakness)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.weakness)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 146, 131, 127, 255 });
                 draw = draw.ChangeSize(8);
                 ImgBox.Source = draw; return;
             }
-            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.Wither)
+            if (((EnumPotionEffects)(Effectbox.SelectedItem as ObjList).EnumValue) == EnumPotionEffects.wither)
             {
                 var draw = EffectRandomBitmap().ChangeColor(new byte[] { 27, 27, 27, 255 }, new byte[] { 49, 147, 78, 255 });
                 draw = draw.ChangeSize(8);

@@ -303,7 +303,7 @@ namespace MinecraftCommandHelper3.Base
                     _colorCache = new FireworksExplosionColor();
                 }
 
-                _colorCache.Type = EnumFireworksExplosionColorType.INT;
+                _colorCache.Type = EnumFireworksExplosionColorType.I;
                 _colorCache.ColorsInt.Add((int)Color.Value);
 
                 Color.Value = null;
@@ -330,7 +330,7 @@ namespace MinecraftCommandHelper3.Base
                     _fadeColorCache = new FireworksExplosionColor();
                 }
 
-                _fadeColorCache.Type = EnumFireworksExplosionColorType.INT;
+                _fadeColorCache.Type = EnumFireworksExplosionColorType.I;
                 _fadeColorCache.ColorsInt.Add((int)FadeColor.Value);
 
                 FadeColor.Value = null;
