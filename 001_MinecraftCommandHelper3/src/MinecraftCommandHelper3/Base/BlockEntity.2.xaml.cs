@@ -15,7 +15,7 @@ namespace MinecraftCommandHelper3.Base
 
         private BlockEntityElement _blockEntity = new BlockEntityElement();
 
-        private Banner _banner = new Banner();
+        private MinecraftCommandHelper3Core.Base.Block.Banner _banner = new MinecraftCommandHelper3Core.Base.Block.Banner();
         private Beacon _beacon = new Beacon();
         private Bed _bed = new Bed();
 
@@ -25,19 +25,19 @@ namespace MinecraftCommandHelper3.Base
 
         private BrewingStand _brewingStand = new BrewingStand();
         private ItemSlot _brewingStand0
-            = new ItemSlot {Id = EnumItems.AIR};
+            = new ItemSlot {Id = EnumItems.air};
 
         private ItemSlot _brewingStand1
-            = new ItemSlot {Id = EnumItems.AIR};
+            = new ItemSlot {Id = EnumItems.air};
 
         private ItemSlot _brewingStand2
-            = new ItemSlot {Id = EnumItems.AIR};
+            = new ItemSlot {Id = EnumItems.air};
 
         private ItemSlot _brewingStand3
-            = new ItemSlot {Id = EnumItems.AIR};
+            = new ItemSlot {Id = EnumItems.air};
 
         private ItemSlot _brewingStand4
-            = new ItemSlot {Id = EnumItems.AIR};
+            = new ItemSlot {Id = EnumItems.air};
 
         private Campfire _campfire = new Campfire();
         private ItemSlot _campfireItemLast = new ItemSlot();
@@ -46,42 +46,42 @@ namespace MinecraftCommandHelper3.Base
         private List<int> _campfireTotalTimes = new List<int>();
 
         private ChestDispenserDropper _chestDispenserDropper = new ChestDispenserDropper();
-        private ItemSlot _chest0 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest1 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest2 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest3 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest4 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest5 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest6 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest7 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest8 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest9 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest10 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest11 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest12 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest13 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest14 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest15 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest16 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest17 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest18 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest19 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest20 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest21 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest22 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest23 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest24 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest25 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _chest26 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper0 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper1 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper2 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper3 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper4 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper5 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper6 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper7 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _dispenserDropper8 = new ItemSlot {Id = EnumItems.AIR};
+        private ItemSlot _chest0 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest1 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest2 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest3 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest4 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest5 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest6 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest7 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest8 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest9 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest10 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest11 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest12 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest13 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest14 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest15 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest16 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest17 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest18 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest19 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest20 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest21 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest22 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest23 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest24 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest25 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _chest26 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper0 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper1 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper2 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper3 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper4 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper5 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper6 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper7 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _dispenserDropper8 = new ItemSlot {Id = EnumItems.air};
 
         private CommandBlock _commandBlock = new CommandBlock();
         private Comparator _comparator = new Comparator();
@@ -90,20 +90,20 @@ namespace MinecraftCommandHelper3.Base
         private EndGateway _endGateway = new EndGateway();
 
         private Furnace _furnace = new Furnace();
-        private ItemSlot _furnace0 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _furnace1 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _furnace2 = new ItemSlot {Id = EnumItems.AIR};
+        private ItemSlot _furnace0 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _furnace1 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _furnace2 = new ItemSlot {Id = EnumItems.air};
         private List<FurnaceRecipe> _furnaceRecipes = new List<FurnaceRecipe>();
 
         private Hopper _hopper = new Hopper();
-        private ItemSlot _hopper0 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _hopper1 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _hopper2 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _hopper3 = new ItemSlot {Id = EnumItems.AIR};
-        private ItemSlot _hopper4 = new ItemSlot {Id = EnumItems.AIR};
+        private ItemSlot _hopper0 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _hopper1 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _hopper2 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _hopper3 = new ItemSlot {Id = EnumItems.air};
+        private ItemSlot _hopper4 = new ItemSlot {Id = EnumItems.air};
 
         private Jukebox _jukebox = new Jukebox();
-        private ItemSlot _jukeboxItem = new ItemSlot {Id = EnumItems.AIR};
+        private ItemSlot _jukeboxItem = new ItemSlot {Id = EnumItems.air};
 
         private Lectern _lectern = new Lectern();
         private ItemSlot _lecternBook = new ItemSlot();
@@ -117,7 +117,7 @@ namespace MinecraftCommandHelper3.Base
         private List<TellrawString> _sign3 = new List<TellrawString>();
 
         private Skull _skull = new Skull();
-        private SkullOwner _skullOwner = new SkullOwner();
+        private MinecraftCommandHelper3Core.Base.SkullOwner _skullOwner = new MinecraftCommandHelper3Core.Base.SkullOwner();
 
         private Spawner _spawner = new Spawner();
         private List<SpawnPotential> _spawnerPotentials = new List<SpawnPotential>();
@@ -125,7 +125,7 @@ namespace MinecraftCommandHelper3.Base
 
         private StructureBlock _structureBlock = new StructureBlock();
 
-        public BlockEntity(EnumItems item = EnumItems.AIR)
+        public BlockEntity(EnumItems item = EnumItems.air)
         {
             InitializeComponent();
 

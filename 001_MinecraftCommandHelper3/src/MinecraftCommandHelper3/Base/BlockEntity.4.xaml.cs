@@ -17,7 +17,7 @@ namespace MinecraftCommandHelper3.Base
         }
         private void StructureBlockIntegrity_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double?> e)
         {
-            _structureBlock.Integrity = (float?)(int?)StructureBlockIntegrity.Value;
+            _structureBlock.Integrity = (float?)StructureBlockIntegrity.Value;
             ResultChanged();
         }
 

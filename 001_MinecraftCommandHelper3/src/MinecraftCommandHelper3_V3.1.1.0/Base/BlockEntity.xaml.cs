@@ -1,8 +1,6 @@
 using MahApps.Metro.Controls;
 using Microsoft.Win32;
 using MinecraftCommandHelper3.Command;
-using MinecraftCommandHelper3.Others.Format;
-using MinecraftCommandHelper3.Others.Tellraw.Formatter;
 using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Base.Block;
 using MinecraftCommandHelper3Core.Base.Entity;
@@ -12,6 +10,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Item = MinecraftCommandHelper3.Command.Item;
 namespace MinecraftCommandHelper3.Base
 {
     /// <summary>
@@ -33,9 +32,9 @@ namespace MinecraftCommandHelper3.Base
                     {
                         entity.EntityTag = _beehiveBee;
                     }
-                    if (entity.Entity != EnumEntities.Bee)
+                    if (entity.Entity != EnumEntities.bee)
                     {
-                        entity.Entity = EnumEntities.Bee;
+                        entity.Entity = EnumEntities.bee;
                     }
 
                     entityBox.SetResult(entity);
@@ -47,9 +46,9 @@ namespace MinecraftCommandHelper3.Base
                     {
                         _beehiveBee = result.EntityTag;
                     }
-                    if (_beehiveBee.Id != EnumEntities.Bee)
+                    if (_beehiveBee.Id != EnumEntities.bee)
                     {
-                        _beehiveBee.Id = EnumEntities.Bee;
+                        _beehiveBee.Id = EnumEntities.bee;
                     }
                     ResultChanged();
                 };

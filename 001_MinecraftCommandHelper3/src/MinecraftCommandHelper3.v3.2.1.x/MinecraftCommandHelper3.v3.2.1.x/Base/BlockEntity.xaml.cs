@@ -71,153 +71,153 @@ namespace MinecraftCommandHelper3.Base
             #endregion
             switch (_entity)
             {
-                case EnumItems.Beacon:
+                case EnumItems.beacon:
                     BeaconTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.WhiteBed:
-                case EnumItems.OrangeBed:
-                case EnumItems.MagentaBed:
-                case EnumItems.LightBlueBed:
-                case EnumItems.YellowBed:
-                case EnumItems.LimeBed:
-                case EnumItems.PinkBed:
-                case EnumItems.GrayBed:
-                case EnumItems.LightGrayBed:
-                case EnumItems.CyanBed:
-                case EnumItems.PurpleBed:
-                case EnumItems.BlueBed:
-                case EnumItems.BrownBed:
-                case EnumItems.GreenBed:
-                case EnumItems.RedBed:
-                case EnumItems.BlackBed:
+                case EnumItems.white_bed:
+                case EnumItems.orange_bed:
+                case EnumItems.magenta_bed:
+                case EnumItems.light_blue_bed:
+                case EnumItems.yellow_bed:
+                case EnumItems.lime_bed:
+                case EnumItems.pink_bed:
+                case EnumItems.gray_bed:
+                case EnumItems.light_gray_bed:
+                case EnumItems.cyan_bed:
+                case EnumItems.purple_bed:
+                case EnumItems.blue_bed:
+                case EnumItems.brown_bed:
+                case EnumItems.green_bed:
+                case EnumItems.red_bed:
+                case EnumItems.black_bed:
                     BedTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Bee:
-                case EnumItems.Beehive:
+                case EnumItems.bee_nest:
+                case EnumItems.beehive:
                     BeehiveTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.BrewingStand:
+                case EnumItems.brewing_stand:
                     BrewingStandTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Campfire:
-                case EnumItems.SoulCampfire:
+                case EnumItems.campfire:
+                case EnumItems.soul_campfire:
                     CampfireTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Chest:
-                case EnumItems.Barrel:
-                case EnumItems.TrappedChest:
-                case EnumItems.Dispenser:
-                case EnumItems.Dropper:
+                case EnumItems.chest:
+                case EnumItems.barrel:
+                case EnumItems.trapped_chest:
+                case EnumItems.dispenser:
+                case EnumItems.dropper:
                     ChestTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.CommandBlock:
-                case EnumItems.CommandBlockMinecart:
-                case EnumItems.RepeatingCommandBlock:
-                case EnumItems.ChainCommandBlock:
+                case EnumItems.command_block:
+                case EnumItems.command_block_minecart:
+                case EnumItems.repeating_command_block:
+                case EnumItems.chain_command_block:
                     CommandBlockTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Comparator:
+                case EnumItems.comparator:
                     ComparatorTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Conduit:
+                case EnumItems.conduit:
                     ConduitTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Piston:
-                case EnumItems.StickyPiston:
+                case EnumItems.piston:
+                case EnumItems.sticky_piston:
                     PistonTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.EnchantingTable:
+                case EnumItems.enchanting_table:
                     EnchantTableTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.EndGateway:
+                case EnumItems.end_gateway:
                     EndGatewayTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Furnace:
-                case EnumItems.BlastFurnace:
-                case EnumItems.Smoker:
-                case EnumItems.FurnaceMinecart:
+                case EnumItems.furnace:
+                case EnumItems.blast_furnace:
+                case EnumItems.smoker:
+                case EnumItems.furnace_minecart:
                     FurnaceTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Hopper:
-                case EnumItems.HopperMinecart:
+                case EnumItems.hopper:
+                case EnumItems.hopper_minecart:
                     HopperTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Jukebox:
+                case EnumItems.jukebox:
                     JukeboxTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Lectern:
+                case EnumItems.lectern:
                     LecternTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.OakSign:
-                case EnumItems.OakSignWall:
-                case EnumItems.SpruceSign:
-                case EnumItems.SpruceSignWall:
-                case EnumItems.BirchSign:
-                case EnumItems.BirchSignWall:
-                case EnumItems.JungleSign:
-                case EnumItems.JungleSignWall:
-                case EnumItems.AcaciaSign:
-                case EnumItems.AcaciaSignWall:
-                case EnumItems.DarkOakSign:
-                case EnumItems.DarkOakSignWall:
-                case EnumItems.CrimsonSign:
-                case EnumItems.CrimsonSignWall:
-                case EnumItems.WarpedSign:
-                case EnumItems.WarpedSignWall:
+                case EnumItems.oak_sign:
+                case EnumItems.oak_wall_sign:
+                case EnumItems.spruce_sign:
+                case EnumItems.spruce_wall_sign:
+                case EnumItems.birch_sign:
+                case EnumItems.birch_wall_sign:
+                case EnumItems.jungle_sign:
+                case EnumItems.jungle_wall_sign:
+                case EnumItems.acacia_sign:
+                case EnumItems.acacia_wall_sign:
+                case EnumItems.dark_oak_sign:
+                case EnumItems.dark_oak_wall_sign:
+                case EnumItems.crimson_sign:
+                case EnumItems.crimson_wall_sign:
+                case EnumItems.warped_sign:
+                case EnumItems.warped_wall_sign:
                     SignTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.SkeletonSkull:
-                case EnumItems.SkeletonSkullWall:
-                case EnumItems.WitherSkeletonSkull:
-                case EnumItems.WitherSkeletonSkullWall:
-                case EnumItems.ZombieHead:
-                case EnumItems.ZombieHeadWall:
-                case EnumItems.CreeperHead:
-                case EnumItems.CreeperHeadWall:
-                case EnumItems.DragonHead:
-                case EnumItems.DragonHeadWall:
-                case EnumItems.PlayerHead:
-                case EnumItems.PlayerHeadWall:
+                case EnumItems.skeleton_skull:
+                case EnumItems.skeleton_wall_skull:
+                case EnumItems.wither_skeleton_skull:
+                case EnumItems.wither_skeleton_wall_skull:
+                case EnumItems.zombie_head:
+                case EnumItems.zombie_wall_head:
+                case EnumItems.creeper_head:
+                case EnumItems.creeper_wall_head:
+                case EnumItems.dragon_head:
+                case EnumItems.dragon_wall_head:
+                case EnumItems.player_head:
+                case EnumItems.player_wall_head:
                     SkullTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.Spawner:
+                case EnumItems.spawner:
                     SpawnerTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.StructureBlock:
+                case EnumItems.structure_block:
                     StructureBlockTab.Visibility = Visibility.Visible;
                     break;
-                case EnumItems.BlackBanner:
-                case EnumItems.BlackBannerWall:
-                case EnumItems.BlueBanner:
-                case EnumItems.BlueBannerWall:
-                case EnumItems.BrownBanner:
-                case EnumItems.BrownBannerWall:
-                case EnumItems.CyanBanner:
-                case EnumItems.CyanBannerWall:
-                case EnumItems.GrayBanner:
-                case EnumItems.GrayBannerWall:
-                case EnumItems.GreenBanner:
-                case EnumItems.GreenBannerWall:
-                case EnumItems.LightBlueBanner:
-                case EnumItems.LightBlueBannerWall:
-                case EnumItems.LightGrayBanner:
-                case EnumItems.LightGrayBannerWall:
-                case EnumItems.LimeBanner:
-                case EnumItems.LimeBannerWall:
-                case EnumItems.MagentaBanner:
-                case EnumItems.MagentaBannerWall:
-                case EnumItems.OrangeBanner:
-                case EnumItems.OrangeBannerWall:
-                case EnumItems.PinkBanner:
-                case EnumItems.PinkBannerWall:
-                case EnumItems.PurpleBanner:
-                case EnumItems.PurpleBannerWall:
-                case EnumItems.RedBanner:
-                case EnumItems.RedBannerWall:
-                case EnumItems.WhiteBanner:
-                case EnumItems.WhiteBannerWall:
-                case EnumItems.YellowBanner:
-                case EnumItems.YellowBannerWall:
+                case EnumItems.black_banner:
+                case EnumItems.black_wall_banner:
+                case EnumItems.blue_banner:
+                case EnumItems.blue_wall_banner:
+                case EnumItems.brown_banner:
+                case EnumItems.brown_wall_banner:
+                case EnumItems.cyan_banner:
+                case EnumItems.cyan_wall_banner:
+                case EnumItems.gray_banner:
+                case EnumItems.gray_wall_banner:
+                case EnumItems.green_banner:
+                case EnumItems.green_wall_banner:
+                case EnumItems.light_blue_banner:
+                case EnumItems.light_blue_wall_banner:
+                case EnumItems.light_gray_banner:
+                case EnumItems.light_gray_wall_banner:
+                case EnumItems.lime_banner:
+                case EnumItems.lime_wall_banner:
+                case EnumItems.magenta_banner:
+                case EnumItems.magenta_wall_banner:
+                case EnumItems.orange_banner:
+                case EnumItems.orange_wall_banner:
+                case EnumItems.pink_banner:
+                case EnumItems.pink_wall_banner:
+                case EnumItems.purple_banner:
+                case EnumItems.purple_wall_banner:
+                case EnumItems.red_banner:
+                case EnumItems.red_wall_banner:
+                case EnumItems.white_banner:
+                case EnumItems.white_wall_banner:
+                case EnumItems.yellow_banner:
+                case EnumItems.yellow_wall_banner:
                     BannerTab.Visibility = Visibility.Visible;
                     break;
             }

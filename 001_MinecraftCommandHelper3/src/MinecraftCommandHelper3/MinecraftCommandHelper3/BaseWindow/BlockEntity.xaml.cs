@@ -311,7 +311,7 @@ namespace MinecraftCommandHelper3.Base
             if (_spawnerPotentials.Count > 0)
             {
                 _spawner.SpawnPotentials = _spawnerPotentials;
-                _spawner.SpawnData = new Entity {Id = EnumEntities.Pig};
+                _spawner.SpawnData = new Entity {Id = EnumEntities.pig};
             }
             else
             {
