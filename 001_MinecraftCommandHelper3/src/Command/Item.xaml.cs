@@ -157,7 +157,7 @@ namespace MinecraftCommandHelper3.Command
             _item.WrittenBook = WrittenBook.IsChecked.Value ? _book : null;
             _item.BlockEntityTag = BlockEntity.IsChecked.Value ? _block : null;
             _item.AttributeModifiers = Attribute.IsChecked.Value ? _modifiers : null;
-            if (_slot.Id == EnumItems.minecraft_suspicious_stew)
+            if (_slot.Id == EnumItems.suspicious_stew)
             {
                 _item.StewEffects = Potion.IsChecked.Value ? _potion.StewBackup : null;
             }

@@ -66,50 +66,50 @@ namespace MinecraftCommandHelper3.Command
             {
                 switch (s.Color)
                 {
-                    case EnumColorTellraw.Black:
+                    case EnumColorTellraw.black:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 63, 63, 63));
                         break;
-                    case EnumColorTellraw.White:
+                    case EnumColorTellraw.white:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 255, 255));
                         textBlock.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 190, 190, 190));
                         break;
-                    case EnumColorTellraw.Blue:
+                    case EnumColorTellraw.blue:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 63, 63, 254));
                         break;
-                    case EnumColorTellraw.DarkBlue:
+                    case EnumColorTellraw.dark_blue:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0, 0, 190));
                         break;
-                    case EnumColorTellraw.Green:
+                    case EnumColorTellraw.green:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 63, 254, 63));
                         break;
-                    case EnumColorTellraw.DarkGreen:
+                    case EnumColorTellraw.dark_green:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0, 190, 0));
                         break;
-                    case EnumColorTellraw.Aqua:
+                    case EnumColorTellraw.aqua:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 63, 254, 254));
                         break;
-                    case EnumColorTellraw.DarkAqua:
+                    case EnumColorTellraw.dark_aqua:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0, 190, 190));
                         break;
-                    case EnumColorTellraw.Red:
+                    case EnumColorTellraw.red:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 254, 63, 63));
                         break;
-                    case EnumColorTellraw.DarkRed:
+                    case EnumColorTellraw.dark_red:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 190, 0, 0));
                         break;
-                    case EnumColorTellraw.Pink:
+                    case EnumColorTellraw.light_purple:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 254, 63, 254));
                         break;
-                    case EnumColorTellraw.DarkPink:
+                    case EnumColorTellraw.dark_purple:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 190, 0, 190));
                         break;
-                    case EnumColorTellraw.Yellow:
+                    case EnumColorTellraw.yellow:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 254, 254, 63));
                         break;
-                    case EnumColorTellraw.Gold:
+                    case EnumColorTellraw.gold:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 217, 163, 52));
                         break;
-                    case EnumColorTellraw.Gray:
+                    case EnumColorTellraw.gray:
                         textBlock.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 190, 190, 190));
                         break;
                 }
@@ -191,7 +191,7 @@ namespace MinecraftCommandHelper3.Command
 
         private void Read_Click(object sender, RoutedEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "DemoUser")
+            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "PelreNix")
             {
                 _ = MahApps.Metro.Controls.Dialogs.DialogManager.ShowMessageAsync(this, "错误", "导入功能是捐助后开放的便捷功能。", MahApps.Metro.Controls.Dialogs.MessageDialogStyle.Affirmative,
                     new MahApps.Metro.Controls.Dialogs.MetroDialogSettings { AffirmativeButtonText = "确认", NegativeButtonText = "取消", AnimateShow = true });
@@ -228,7 +228,7 @@ namespace MinecraftCommandHelper3.Command
 
         private void Save_Click(object sender, RoutedEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "DemoUser")
+            if (string.IsNullOrWhiteSpace(Config.AccountName) || Config.AccountName == "PelreNix")
             {
                 _ = MahApps.Metro.Controls.Dialogs.DialogManager.ShowMessageAsync(this, "错误", "导出功能是捐助后开放的便捷功能。", MahApps.Metro.Controls.Dialogs.MessageDialogStyle.Affirmative,
                     new MahApps.Metro.Controls.Dialogs.MetroDialogSettings { AffirmativeButtonText = "确认", NegativeButtonText = "取消", AnimateShow = true });
@@ -391,7 +391,7 @@ namespace MinecraftCommandHelper3.Command
                 e.Handled = true;
                 switch ((EnumTellrawHoverEvent)(HoverEvent.SelectedItem as ObjList).EnumValue)
                 {
-                    case EnumTellrawHoverEvent.Show_Text:
+                    case EnumTellrawHoverEvent.show_text:
                         Tellraw tellrawBox = new Tellraw() { Owner = this };
                         tellrawBox.Loaded += delegate
                         {
@@ -406,7 +406,7 @@ namespace MinecraftCommandHelper3.Command
                         };
                         tellrawBox.Show();
                         break;
-                    case EnumTellrawHoverEvent.Show_Item:
+                    case EnumTellrawHoverEvent.show_item:
                         Item itembox = new Item() { Owner = this };
                         itembox.Loaded += delegate
                         {
