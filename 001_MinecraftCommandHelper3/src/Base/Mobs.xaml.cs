@@ -7,6 +7,7 @@ using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Base.Entity;
 using MinecraftCommandHelper3Core.Enum;
 using MinecraftCommandHelper3Core.Util;
+using Item = MinecraftCommandHelper3.Command.Item;
 
 namespace MinecraftCommandHelper3.Base
 {
@@ -287,9 +288,9 @@ namespace MinecraftCommandHelper3.Base
             if (MobBrainType.SelectedIndex == -1) return;
             switch ((EnumBrain) (MobBrainType.SelectedItem as ObjList).EnumValue)
             {
-                case EnumBrain.HeartTarget:
-                case EnumBrain.HomePosition:
-                case EnumBrain.JobSitePosition:
+                case EnumBrain.meeting_point:
+                case EnumBrain.home:
+                case EnumBrain.job_site:
                     MobBrainPosX.IsEnabled = true;
                     MobBrainPosY.IsEnabled = true;
                     MobBrainPosZ.IsEnabled = true;
@@ -299,9 +300,9 @@ namespace MinecraftCommandHelper3.Base
                     MobBrainUuidBox.IsEnabled = false;
                     MobBrainTTL.IsEnabled = false;
                     break;
-                case EnumBrain.HeartBoolUndefined:
-                case EnumBrain.PathRecomputed:
-                case EnumBrain.GlobalTimeOut:
+                case EnumBrain.last_slept:
+                case EnumBrain.last_woken:
+                case EnumBrain.last_worked_at_poi:
                     MobBrainPosX.IsEnabled = false;
                     MobBrainPosY.IsEnabled = false;
                     MobBrainPosZ.IsEnabled = false;
@@ -311,7 +312,7 @@ namespace MinecraftCommandHelper3.Base
                     MobBrainUuidBox.IsEnabled = false;
                     MobBrainTTL.IsEnabled = false;
                     break;
-                case EnumBrain.HeartUndefinedUuid:
+                case EnumBrain.angry_at:
                     MobBrainPosX.IsEnabled = false;
                     MobBrainPosY.IsEnabled = false;
                     MobBrainPosZ.IsEnabled = false;
@@ -321,9 +322,9 @@ namespace MinecraftCommandHelper3.Base
                     MobBrainUuidBox.IsEnabled = true;
                     MobBrainTTL.IsEnabled = true;
                     break;
-                case EnumBrain.AvoidTarget:
-                case EnumBrain.HuntedRecently:
-                case EnumBrain.BreedTarget:
+                case EnumBrain.admiring_item:
+                case EnumBrain.admiring_disabled:
+                case EnumBrain.hunted_recently:
                     MobBrainPosX.IsEnabled = false;
                     MobBrainPosY.IsEnabled = false;
                     MobBrainPosZ.IsEnabled = false;

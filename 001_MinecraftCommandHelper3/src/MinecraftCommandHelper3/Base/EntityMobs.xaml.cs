@@ -55,17 +55,17 @@ namespace MinecraftCommandHelper3.Base
         #region Zombie - ZombiePigman - ZombieVillager
         private void ZombieIsBaby_Click(object sender, RoutedEventArgs e)
         {
-            if (_entity == EnumEntities.Zombie || _entity == EnumEntities.Husk || _entity == EnumEntities.Drowned)
+            if (_entity == EnumEntities.zombie || _entity == EnumEntities.husk || _entity == EnumEntities.drowned)
             {
                 _aZombie.IsBaby = ZombieIsBaby.IsChecked.Value ? true : (bool?)null;
                 ResultChanged();
             }
-            else if (_entity == EnumEntities.ZombiePigman)
+            else if (_entity == EnumEntities.zombified_piglin)
             {
                 ((Zombie)_aZombiePigman).IsBaby = ZombieIsBaby.IsChecked.Value ? true : (bool?)null;
                 ResultChanged();
             }
-            else if (_entity == EnumEntities.ZombieVillager)
+            else if (_entity == EnumEntities.zombie_villager)
             {
                 ((Zombie)_aZombieVillager).IsBaby = ZombieIsBaby.IsChecked.Value ? true : (bool?)null;
                 ResultChanged();
@@ -73,17 +73,17 @@ namespace MinecraftCommandHelper3.Base
         }
         private void ZombieCanBreakDoor_Click(object sender, RoutedEventArgs e)
         {
-            if (_entity == EnumEntities.Zombie || _entity == EnumEntities.Husk || _entity == EnumEntities.Drowned)
+            if (_entity == EnumEntities.zombie || _entity == EnumEntities.husk || _entity == EnumEntities.drowned)
             {
                 _aZombie.CanBreakDoors = ZombieCanBreakDoor.IsChecked.Value ? true : (bool?)null;
                 ResultChanged();
             }
-            else if (_entity == EnumEntities.ZombiePigman)
+            else if (_entity == EnumEntities.zombified_piglin)
             {
                 ((Zombie)_aZombiePigman).CanBreakDoors = ZombieCanBreakDoor.IsChecked.Value ? true : (bool?)null;
                 ResultChanged();
             }
-            else if (_entity == EnumEntities.ZombieVillager)
+            else if (_entity == EnumEntities.zombie_villager)
             {
                 ((Zombie)_aZombieVillager).CanBreakDoors = ZombieCanBreakDoor.IsChecked.Value ? true : (bool?)null;
                 ResultChanged();

@@ -313,7 +313,7 @@ namespace MinecraftCommandHelper3.Base
             };
             window.Closed += (o, args) =>
             {
-                _aVillagerInventories.Add(window.GetResult());
+                (_aVillagerInventories ??= new()).Add(window.GetResult());
                 ResultChanged();
             };
             window.Show();

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using MinecraftCommandHelper3.Res.StringLoader;
 using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Base.Entity;
 using MinecraftCommandHelper3Core.Base.Entity.Mob;
-using MinecraftCommandHelper3Core.Data;
 using MinecraftCommandHelper3Core.Enum;
 
 namespace MinecraftCommandHelper3.Base;
@@ -16,7 +14,7 @@ public partial class Mobs
 
     private readonly EnumEntities _entity;
 
-    public Mobs(EnumEntities entity = EnumEntities.Sheep)
+    public Mobs(EnumEntities entity = EnumEntities.sheep)
     {
         InitializeComponent();
         _entity = entity;
@@ -31,7 +29,7 @@ public partial class Mobs
     private MinecraftCommandHelper3Core.Base.Entity.Mobs _mobs = new();
 
     // Panel 1
-    private List<Attribute> _attributes = new();
+    private List<MinecraftCommandHelper3Core.Base.Attribute> _attributes = new();
     private ItemPotion _effects = new();
     private EquipmentHand _equipmentHand = new();
     private EquipmentArmor _equipmentArmor = new();
@@ -57,7 +55,7 @@ public partial class Mobs
     private IllagerEvocation _aIllagerEvocation = new();
     private IllagerVindication _aIllagerVindication = new();
     private Llama _aLlama = new();
-    private ItemSlot _aLlamaItem = new() { Id = EnumItems.CarpetWhite };
+    private ItemSlot _aLlamaItem = new() { Id = EnumItems.white_carpet };
     private Mooshroom _aMooshroom = new();
     private Ocelot _aOcelot = new();
     private Panda _aPanda = new();
@@ -93,14 +91,33 @@ public partial class Mobs
     private Phantom _aPhantom = new();
     private Dolphin _aDolphin = new();
 
+    // SetResult 所给内容的副本，取消时放回（ResultChanged 只替换 _universalMobs 的各项，浅拷贝即可）
+    private readonly UniversalMobs _universalMobsGiven = new();
+
     public void SetResult(UniversalMobs universalMobs)
     {
         _universalMobs = universalMobs;
+        foreach (var property in typeof(UniversalMobs).GetProperties())
+        {
+            property.SetValue(_universalMobsGiven, property.GetValue(universalMobs));
+        }
     }
 
     public UniversalMobs GetResult()
     {
         return _universalMobs;
+    }
+
+    private void ConfirmButton_Click(object sender, RoutedEventArgs e)
+    {
+        ResultChanged();
+        Close();
+    }
+
+    private void CancelButton_Click(object sender, RoutedEventArgs e)
+    {
+        _universalMobs = _universalMobsGiven;
+        Close();
     }
 
     #endregion

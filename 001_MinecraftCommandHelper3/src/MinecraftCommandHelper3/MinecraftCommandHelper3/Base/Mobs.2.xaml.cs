@@ -9,6 +9,7 @@ using MinecraftCommandHelper3Core.Base.Entity;
 using MinecraftCommandHelper3Core.Base.Entity.Mob;
 using MinecraftCommandHelper3Core.Enum;
 using MinecraftCommandHelper3Core.Util;
+using Item = MinecraftCommandHelper3.Command.Item;
 
 namespace MinecraftCommandHelper3.Base
 {
@@ -82,7 +83,7 @@ namespace MinecraftCommandHelper3.Base
                 {
                     _mobsHorses.ArmorItem = new ItemSlot
                     {
-                        Id = EnumItems.horsearmordiamond,
+                        Id = EnumItems.diamond_horse_armor,
                     };
                 }
                 item.Loaded += (o, args) =>
@@ -381,7 +382,7 @@ namespace MinecraftCommandHelper3.Base
             if (MuleChestedHorse.IsChecked == true)
             {
                 MuleItemsGrid.Visibility = Visibility.Visible;
-                if (_entity == EnumEntities.Llama)
+                if (_entity == EnumEntities.llama)
                 {
                     ((HorseChested)_aLlama).ChestedHorse = true;
                 }
@@ -394,7 +395,7 @@ namespace MinecraftCommandHelper3.Base
             else
             {
                 MuleItemsGrid.Visibility = Visibility.Collapsed;
-                if (_entity == EnumEntities.Llama)
+                if (_entity == EnumEntities.llama)
                 {
                     ((HorseChested)_aLlama).Items = null;
                     ((HorseChested)_aLlama).ChestedHorse = null;
@@ -414,7 +415,7 @@ namespace MinecraftCommandHelper3.Base
             {
                 Owner = this,
             };
-            if (_entity == EnumEntities.Llama)
+            if (_entity == EnumEntities.llama)
             {
                 if (((HorseChested)_aLlama).Items == null)
                 {
@@ -430,7 +431,7 @@ namespace MinecraftCommandHelper3.Base
             }
             item.Closed += (o, args) =>
             {
-                if (_entity == EnumEntities.Llama)
+                if (_entity == EnumEntities.llama)
                 {
                     ((HorseChested)_aLlama).Items.Add(item.GetResult());
                 }
@@ -447,7 +448,7 @@ namespace MinecraftCommandHelper3.Base
         {
             if (MuleResultListbox.SelectedIndex != -1)
             {
-                if (_entity == EnumEntities.Llama)
+                if (_entity == EnumEntities.llama)
                 {
                     ((HorseChested)_aLlama).Items.RemoveAt(MuleResultListbox.SelectedIndex);
                 }

@@ -164,143 +164,143 @@ namespace MinecraftCommandHelper3.Base
 
 			switch (_entity)
 			{
-				case EnumEntities.EntityIronGolem:
+				case EnumEntities.iron_golem:
 					MobsPanelGolem.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityWolf:
+				case EnumEntities.wolf:
 					MobsPanelWolf.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityPigZombie:
+				case EnumEntities.zombified_piglin:
 					MobsPanelZombie.Visibility = Visibility.Visible;
 					MobsPanelZombiePigman.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityBat:
+				case EnumEntities.bat:
 					MobsPanelBat.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityCat:
+				case EnumEntities.cat:
 					MobsPanelCat.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityPig:
+				case EnumEntities.pig:
 					MobsPanelPig.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityParrot:
+				case EnumEntities.parrot:
 					MobsPanelParrot.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityLlama:
-				case EnumEntities.EntityTraderLlama:
+				case EnumEntities.llama:
+				case EnumEntities.trader_llama:
 					MobsPanelMule.Visibility = Visibility.Visible;
 					MobsPanelLlama.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntitySheep:
+				case EnumEntities.sheep:
 					MobsPanelSheep.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntitySnowman:
+				case EnumEntities.snowman:
 					MobsPanelSnowman.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityRabbit:
+				case EnumEntities.rabbit:
 					MobsPanelRabbit.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityHorseSkeleton:
+				case EnumEntities.skeleton_horse:
 					MobsPanelSkeletonHorse.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityHorse:
+				case EnumEntities.horse:
 					MobsPanelHorse.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityDonkey:
-				case EnumEntities.EntityMule:
+				case EnumEntities.donkey:
+				case EnumEntities.mule:
 					MobsPanelMule.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityChicken:
+				case EnumEntities.chicken:
 					MobsPanelChicken.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityVillager:
+				case EnumEntities.villager:
 					MobsPanelVillager.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityWanderingTrader:
+				case EnumEntities.wandering_trader:
 					MobsPanelVillager.Visibility = Visibility.Visible;
 					MobsPanelTrader.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityMushroomCow:
+				case EnumEntities.mooshroom:
 					MobsPanelMooshroom.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityOcelot:
+				case EnumEntities.ocelot:
 					MobsPanelOcelot.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityPanda:
+				case EnumEntities.panda:
 					MobsPanelPanda.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityVindicationIllager:
+				case EnumEntities.vindicator:
 					MobsPanelIllagerVindication.Visibility = Visibility.Visible;
 					MobsPanelRaid.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntitySlimeBig:
-				case EnumEntities.EntitySlimeSmall:
+				case EnumEntities.slime:
+				case EnumEntities.magma_cube:
 					MobsPanelSlime.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityShulker:
+				case EnumEntities.shulker:
 					MobsPanelShulker.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityCreeper:
+				case EnumEntities.creeper:
 					MobsPanelCreeper.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityVex:
+				case EnumEntities.vex:
 					MobsPanelVex.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityEnderman:
+				case EnumEntities.enderman:
 					MobsPanelEnderman.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityEndermite:
+				case EnumEntities.endermite:
 					MobsPanelEndermite.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityFox:
+				case EnumEntities.fox:
 					MobsPanelFox.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityDragon:
+				case EnumEntities.ender_dragon:
 					MobsPanelDragon.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityZombieVillager:
+				case EnumEntities.zombie_villager:
 					MobsPanelZombie.Visibility = Visibility.Visible;
 					MobsPanelZombieVillager.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityZombie:
-				case EnumEntities.EntityZombieHusk:
-				case EnumEntities.EntityZombieDrowned:
+				case EnumEntities.zombie:
+				case EnumEntities.husk:
+				case EnumEntities.drowned:
 					MobsPanelZombie.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityIllagerEvocation:
-				case EnumEntities.EntityPillagerIllusioner:
+				case EnumEntities.evoker:
+				case EnumEntities.illusioner:
 					MobsPanelIllagerEvocation.Visibility = Visibility.Visible;
 					MobsPanelRaid.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityGhast:
+				case EnumEntities.ghast:
 					MobsPanelGhast.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityWitch:
+				case EnumEntities.witch:
 					MobsPanelRaid.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityWither:
+				case EnumEntities.wither:
 					MobsPanelWither.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityTropicalFish:
-				case EnumEntities.EntityPufferfish:
-				case EnumEntities.EntityCod:
-				case EnumEntities.EntitySalmon:
+				case EnumEntities.tropical_fish:
+				case EnumEntities.pufferfish:
+				case EnumEntities.cod:
+				case EnumEntities.salmon:
 					MobsPanelFish.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityTurtle:
+				case EnumEntities.turtle:
 					MobsPanelTurtle.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityPhantom:
+				case EnumEntities.phantom:
 					MobsPanelPhantom.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityDolphin:
+				case EnumEntities.dolphin:
 					MobsPanelDolphin.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityPillager:
+				case EnumEntities.pillager:
 					MobsPanelPillager.Visibility = Visibility.Visible;
 					MobsPanelRaid.Visibility = Visibility.Visible;
 					break;
-				case EnumEntities.EntityRavager:
+				case EnumEntities.ravager:
 					MobsPanelRavager.Visibility = Visibility.Visible;
 					MobsPanelRaid.Visibility = Visibility.Visible;
 					break;
