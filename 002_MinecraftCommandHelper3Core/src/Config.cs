@@ -83,7 +83,7 @@ namespace MinecraftCommandHelper3Core
         }
 
         /// <summary>
-        /// 写入设置(键已存在则替换，否则加入 [Personalize])
+        /// 写入设置(替换 InitConfig 写入的键的值)
         /// </summary>
         public static void SetSetting(Dictionary<string, string> settings)
         {
@@ -91,14 +91,7 @@ namespace MinecraftCommandHelper3Core
             foreach (KeyValuePair<string, string> setting in settings)
             {
                 int index = lines.FindIndex(l => l.Trim().StartsWith(setting.Key + "="));
-                if (index >= 0)
-                {
-                    lines[index] = setting.Key + "=" + setting.Value;
-                }
-                else
-                {
-                    lines.Insert(lines.IndexOf("[Personalize]") + 1, setting.Key + "=" + setting.Value);
-                }
+                lines[index] = setting.Key + "=" + setting.Value;
             }
 
             File.WriteAllLines(SettingsPath, lines, Encoding.UTF8);
