@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Base.Entity;
 using MinecraftCommandHelper3Core.Base.Entity.Mob;
@@ -83,6 +84,25 @@ namespace MinecraftCommandHelper3Core.Tests
                 }
             };
             Assert.Equal(@"summon minecraft:sheep 1.23 64 -5 {CustomName:""{\""text\"":\""\"",\""extra\"":[{\""text\"":\""Dolly\""}]}"",Health:8f,NoAI:1b,Sheared:1b,Color:6}", FuncCmdSummon.Summon(summon));
+
+            var horses = new MobsHorses { Tame = true, ArmorItem = new ItemSlot { Id = EnumItems.diamond_horse_armor, Count = 1 }, SaddleItem = new ItemSlot { Id = EnumItems.saddle, Count = 1 } };
+            var horse = new Summon { Entity = EnumEntities.horse, EntityTag = new Entity { UniversalMobs = new UniversalMobs { MobHorse = new Horse { MobHorses = horses } } } };
+            Assert.Equal(@"summon minecraft:horse ~ ~ ~ {Tame:1b,ArmorItem:{Count:1b,id:""diamond_horse_armor""},SaddleItem:{Count:1b,id:""saddle""}}", FuncCmdSummon.Summon(horse));
+        }
+
+        [Fact]
+        public void SummonPassengers()
+        {
+            var riders = new Entity { Passengers = new List<Entity> { new Entity { Id = EnumEntities.pig }, new Entity { Id = EnumEntities.zombie, Silent = true } } };
+            var summon = new Summon { Entity = EnumEntities.area_effect_cloud, EntityTag = riders };
+            Assert.Equal(@"summon minecraft:area_effect_cloud ~ ~ ~ {Passengers:[{id:""pig""},{id:""zombie"",Silent:1b}]}", FuncCmdSummon.Summon(summon));
+        }
+
+        [Fact]
+        public void ListSearchMatchesNameOrValueIgnoringCase()
+        {
+            var found = EnumItemsLang.GetName().Where(item => item.Search("DIAMOND_SW")).ToList();
+            Assert.Equal(EnumItems.diamond_sword, Assert.Single(found).EnumValue);
         }
 
         [Fact]

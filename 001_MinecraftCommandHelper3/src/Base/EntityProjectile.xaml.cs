@@ -182,7 +182,6 @@ namespace MinecraftCommandHelper3.Base
 			if (InBlockStateBlockName.IsChecked.Value)
 			{
 				var itemBox = new Item { Owner = this };
-				itemBox.Loaded += (o, args) => { itemBox.SetResult(_tridentItem); };
 				itemBox.Closed += (o, args) =>
 				{
 					_projectile.InBlockState = new BlockState { Name = itemBox.GetResult().Id };
@@ -509,7 +508,7 @@ namespace MinecraftCommandHelper3.Base
 				var itemBox = new Item { Owner = this };
 				itemBox.Loaded += (o, args) =>
 				{
-					if (_tridentItem.Id == EnumItems.air)
+					if (_tridentItem.Id == 0)
 						_tridentItem.Id = EnumItems.trident;
 					itemBox.SetResult(_tridentItem);
 				};

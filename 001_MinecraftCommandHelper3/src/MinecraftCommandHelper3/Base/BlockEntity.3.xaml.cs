@@ -3,6 +3,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using MahApps.Metro.Controls;
 using MinecraftCommandHelper3.Command;
+using MinecraftCommandHelper3.Resource;
 using MinecraftCommandHelper3Core.Base;
 using MinecraftCommandHelper3Core.Base.Block;
 using Item = MinecraftCommandHelper3.Command.Item;

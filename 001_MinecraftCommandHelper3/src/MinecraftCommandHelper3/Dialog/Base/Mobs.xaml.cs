@@ -110,7 +110,6 @@ public partial class Mobs
 
     private void ConfirmButton_Click(object sender, RoutedEventArgs e)
     {
-        ResultChanged();
         Close();
     }
 

@@ -41,11 +41,11 @@ namespace MinecraftCommandHelper3Core.Function.Entity
             }
             if (horses.ArmorItem != null)
             {
-                AllNbt.Add(FuncItemSlot.ItemSlot(horses.ArmorItem));
+                AllNbt.Add("ArmorItem:{" + FuncItemSlot.ItemSlot(horses.ArmorItem) + "}");
             }
             if (horses.SaddleItem != null)
             {
-                AllNbt.Add(FuncItemSlot.ItemSlot(horses.SaddleItem));
+                AllNbt.Add("SaddleItem:{" + FuncItemSlot.ItemSlot(horses.SaddleItem) + "}");
             }
 
             return string.Join(",", AllNbt);

@@ -239,7 +239,7 @@ namespace MinecraftCommandHelper3.Base
 				};
 				itemBox.Loaded += (o, args) =>
 				{
-					if (_lecternBook.Id == EnumItems.air)
+					if (_lecternBook.Id == 0)
 					{
 						_lecternBook.Id = EnumItems.written_book;
 					}
