@@ -56,12 +56,16 @@ namespace MinecraftCommandHelper3.Base
 				_potion = projectiles.Potion;
 				if (_potion.TagPotion != null)
 					_potionItem = _potion.TagPotion;
+				EggPotion.IsChecked = _potion.TagPotion != null;
 			}
 			if (projectiles.LlamaSpit != null)
 				_llamaSpit = projectiles.LlamaSpit;
 			if (projectiles.Fireball != null)
 			{
 				_fireball = projectiles.Fireball;
+				if (_fireball.Item != null)
+					_fireballItem = _fireball.Item;
+				FireballItem.IsChecked = _fireball.Item != null;
 			}
 			if (projectiles.ArrowSpectral != null)
 				_arrowSpectral = projectiles.ArrowSpectral;
@@ -70,12 +74,14 @@ namespace MinecraftCommandHelper3.Base
 				_arrow = projectiles.Arrow;
 				if (_arrow.Tag != null)
 					_arrowPotion = _arrow.Tag;
+				ArrowPotion.IsChecked = _arrow.Tag != null;
 			}
 			if (projectiles.Trident != null)
 			{
 				_trident = projectiles.Trident;
 				if (_trident.TridentItem != null)
 					_tridentItem = _trident.TridentItem;
+				TridentItem.IsChecked = _trident.TridentItem != null;
 			}
 			if (projectiles.Projectiles != null)
 				_projectile = projectiles.Projectiles;
