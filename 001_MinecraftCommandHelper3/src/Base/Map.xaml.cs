@@ -174,7 +174,14 @@ namespace MinecraftCommandHelper3.Base
             if (_map.Decorations == null)
                 _map.Decorations = new System.Collections.Generic.List<MapDecoration>();
             _map.Decorations.Add(_mapDecoration);
-            _mapDecoration = new MapDecoration();
+            _mapDecoration = new MapDecoration
+            {
+                Id = _mapDecoration.Id,
+                Rot = _mapDecoration.Rot,
+                Type = _mapDecoration.Type,
+                X = _mapDecoration.X,
+                Z = _mapDecoration.Z
+            };
             ResultChanged();
         }
 
