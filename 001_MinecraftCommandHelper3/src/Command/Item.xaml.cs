@@ -64,51 +64,37 @@ namespace MinecraftCommandHelper3.Command
                 if (item.Tag != null)
                 {
                     _item = item.Tag;
-                    if (item.Tag.Display != null)
-                    {
-                        _display = item.Tag.Display;
-                    }
+                    _display = item.Tag.Display ?? new Display();
 
-                    if (item.Tag.Ench != null)
-                    {
-                        _enchantments = item.Tag.Ench;
-                    }
+                    _enchantments = item.Tag.Ench ?? new List<Enchantment>();
+                    Enchant.IsChecked = item.Tag.Ench != null;
 
-                    if (item.Tag.CustomPotionEffects != null)
-                    {
-                        _potion = new ItemPotion
-                        {
-                            CustomPotionEffects = item.Tag.CustomPotionEffects
-                        };
-                    }
+                    _potion = new ItemPotion { CustomPotionEffects = item.Tag.CustomPotionEffects, StewBackup = item.Tag.StewEffects };
+                    Potion.IsChecked = item.Tag.CustomPotionEffects != null || item.Tag.StewEffects != null;
 
-                    if (item.Tag.AttributeModifiers != null)
-                    {
-                        _modifiers = item.Tag.AttributeModifiers;
-                    }
+                    _modifiers = item.Tag.AttributeModifiers ?? new List<AttributeModifier>();
+                    Attribute.IsChecked = item.Tag.AttributeModifiers != null;
 
-                    if (item.Tag.Firework != null)
-                    {
-                        _rocket = new FireworksRocket
-                        {
-                            FireworksItem = item.Tag.Firework
-                        };
-                    }
+                    _rocket = item.Tag.Firework != null
+                        ? new FireworksRocket { FireworksItem = item.Tag.Firework }
+                        : new FireworksRocket();
+                    Firework.IsChecked = item.Tag.Firework != null;
 
-                    if (item.Tag.HideFlags != null)
-                    {
-                        _hideFlags = item.Tag.HideFlags;
-                    }
+                    _hideFlags = item.Tag.HideFlags ?? new HideFlags();
+                    _canDestory = item.Tag.CanDestroy ?? new List<EnumItems>();
+                    _canPlaceOn = item.Tag.CanPlaceOn ?? new List<EnumItems>();
 
-                    if (item.Tag.CanDestroy != null)
-                    {
-                        _canDestory = item.Tag.CanDestroy;
-                    }
-
-                    if (item.Tag.CanPlaceOn != null)
-                    {
-                        _canPlaceOn = item.Tag.CanPlaceOn;
-                    }
+                    _map = item.Tag.Map ?? new MinecraftCommandHelper3Core.Base.Map();
+                    Maps.IsChecked = item.Tag.Map != null;
+                    _entity = item.Tag.EntityTag ?? new Entity();
+                    EntityTag.IsChecked = item.Tag.EntityTag != null;
+                    _skullOwner = item.Tag.SkullOwner ?? new MinecraftCommandHelper3Core.Base.SkullOwner();
+                    SkullOwner.IsChecked = item.Tag.SkullOwner != null;
+                    _book = item.Tag.WrittenBook ?? new WrittenBook();
+                    WrittenBook.IsChecked = item.Tag.WrittenBook != null;
+                    BookGrid.Visibility = WrittenBook.IsChecked.Value ? Visibility.Visible : Visibility.Collapsed;
+                    _block = item.Tag.BlockEntityTag ?? new Block();
+                    BlockEntity.IsChecked = item.Tag.BlockEntityTag != null;
                 }
 
                 _slot = item;
@@ -234,8 +220,9 @@ namespace MinecraftCommandHelper3.Command
                             string namebackup = name.Substring(0, name.LastIndexOf('_'));
                             EnumItems item = (EnumItems)Enum.Parse(typeof(EnumItems), namebackup);
                             _slot.Id = item;
-                            _slot.Tag = _item.IsEmpty() ? null : _item;
-                            ResultOut.Text = FuncCmdItem.Item(_slot, _at);
+                            _slot.Tag = _item;
+                            SetResult(_slot);
+                            ItemBox.SelectedItem = ItemBox.Items.Cast<ObjList>().FirstOrDefault(o => (EnumItems)o.EnumValue == item);
                         }
                         catch (Exception)
                         {
