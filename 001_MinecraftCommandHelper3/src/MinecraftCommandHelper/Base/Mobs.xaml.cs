@@ -724,9 +724,9 @@ namespace MinecraftCommandHelper3.Base
                     if (ItemsDict.TryGetValue("BucketVariantTag", out CompoundTag BucketVariantTag))
                     {
                         FishVariantShape.Value = BucketVariantTag.GetInt("TAG_Int") & 0x000000FF;
-                        FishVariantPattern.Value = BucketVariantTag.GetInt("TAG_Int") & 0x0000FF00;
-                        FishVariantColor.Value = BucketVariantTag.GetInt("TAG_Int") & 0x00FF0000;
-                        FishVariantColorForThePattern.Value = BucketVariantTag.GetInt("TAG_Int") & 0xFF000000;
+                        FishVariantPattern.Value = (BucketVariantTag.GetInt("TAG_Int") >> 8) & 0xFF;
+                        FishVariantColor.Value = (BucketVariantTag.GetInt("TAG_Int") >> 16) & 0xFF;
+                        FishVariantColorForThePattern.Value = (BucketVariantTag.GetInt("TAG_Int") >> 24) & 0xFF;
                     }
 
                     break;
@@ -852,8 +852,8 @@ namespace MinecraftCommandHelper3.Base
                     {
                         // 读取并解析 JSON
                         string json = File.ReadAllText(matchedFile);
-                        JValue jsonObject = (JValue)JsonConvert.DeserializeObject(json);
-                        string name = jsonObject.GetValue("Name");
+                        Newtonsoft.Json.Linq.JObject jsonObject = Newtonsoft.Json.Linq.JObject.Parse(json);
+                        string name = (string)jsonObject.GetValue("Name");
 
                         // 动态设置 TabItem 可见性
                         foreach (MetroTabItem tab in MobsPanel.Items)
@@ -2751,7 +2751,7 @@ namespace MinecraftCommandHelper3.Base
             }
 
             gossipsOut.add(new CompoundTag("TAG_Value",
-                    new IntArrayTag(VillagerGossipsTarget.Text, gossipsOut.getCompound(0).getValue(1).getData())
+                    new IntArrayTag(VillagerGossipsTarget.Text, GossipBytes(VillagerGossipsType.SelectedIndex, (int)(VillagerGossipsValue.Value ?? 0)))
                 ));
 
             RefreshResult();
@@ -2835,6 +2835,7 @@ namespace MinecraftCommandHelper3.Base
                 string target = VillagerGossipsListbox.GetListBoxData(VillagerGossipsListbox.SelectedIndex + 1, "");
                 int type = VillagerGossipsType.SelectedIndex;
                 int value = (int)VillagerGossipsValue.Value;
+                list.value.Clear();
                 list.add(new CompoundTag("TAG_Value",
                         new IntArrayTag(target, new byte[] {
                             (byte)(type >> 24),  // 从高到低提取 4 个 byte
@@ -2856,7 +2857,11 @@ namespace MinecraftCommandHelper3.Base
             if ((ItemsDict["Gossips"] as TagListTag).value.Count > 0)
             {
                 //TAG_List(0) > TAG_Compound(0) > TAG_Value(key) > TAG_Int_Array(Type) > TAG_Int_Int(value) > Type
-                (ItemsDict["Gossips"] as TagListTag).value[VillagerGossipsListbox.SelectedIndex].value.TagList.value[0].value.Name = ((NumericUpDown)sender).Value.ToString();
+                TagListTag list = (ItemsDict["Gossips"] as TagListTag).value[VillagerGossipsListbox.SelectedIndex].value.TagList;
+                string target = VillagerGossipsListbox.GetListBoxData(VillagerGossipsListbox.SelectedIndex + 1, "");
+                list.value.Clear();
+                list.add(new CompoundTag("TAG_Value",
+                        new IntArrayTag(target, GossipBytes(VillagerGossipsType.SelectedIndex, (int)(((NumericUpDown)sender).Value ?? 0)))));
 
                 RefreshResult();
             }
@@ -2869,9 +2874,7 @@ namespace MinecraftCommandHelper3.Base
                 //TAG_List(0) > TAG_Compound(0) > TAG_Value(key) > TAG_Int_Array(Type) > TAG_Int_Int(value) > Type
                 //                                             > TAG_String(Target)
                 TagListTag temp = (ItemsDict["Gossips"] as TagListTag).value[VillagerGossipsListbox.SelectedIndex].value.TagList;
-                MessageBox.Show(((TextBox)sender).Text);
                 temp.value[0].value.Name = ((TextBox)sender).Text;
-                MessageBox.Show(temp.value[0].value.Name);
 
                 RefreshResult();
             }
@@ -3005,6 +3008,13 @@ namespace MinecraftCommandHelper3.Base
                 VillagerGossipsAddBtn.IsEnabled = true;
                 VillagerGossipsRemoveBtn.IsEnabled = false;
             }
+        }
+
+        private static byte[] GossipBytes(int type, int value)
+        {
+            return new byte[] {
+                (byte)(type >> 24), (byte)(type >> 16), (byte)(type >> 8), (byte)type,
+                (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
         }
         #endregion
         #endregion
@@ -3332,7 +3342,7 @@ namespace MinecraftCommandHelper3.Base
         {
             if (ItemsDict.TryGetValue("BucketVariantTag", out _))
             {
-                int temp = ItemsDict["BucketVariantTag"].GetInt("TAG_Int") & 0xFFFF;
+                int temp = ItemsDict["BucketVariantTag"].GetInt("TAG_Int") & unchecked((int)0xFFFFFF00);
                 ItemsDict["BucketVariantTag"].ModifyInt("TAG_Int", temp | ((int)(((NumericUpDown)sender).Value ?? 0)));
                 RefreshResult();
             }
@@ -3348,12 +3358,12 @@ namespace MinecraftCommandHelper3.Base
             if (ItemsDict.TryGetValue("BucketVariantTag", out _))
             {
                 int temp = ItemsDict["BucketVariantTag"].GetInt("TAG_Int") & unchecked((int)0xFFFF00FF);
-                ItemsDict["BucketVariantTag"].ModifyInt("TAG_Int", temp | ((int)(((NumericUpDown)sender).Value ?? 0)));
+                ItemsDict["BucketVariantTag"].ModifyInt("TAG_Int", temp | (((int)(((NumericUpDown)sender).Value ?? 0) << 8)));
                 RefreshResult();
             }
             else
             {
-                AddCompoundTagItem("BucketVariantTag", new IntTag("TAG_Int", (int)(((NumericUpDown)sender).Value ?? 0) & unchecked((int)0xFFFF00FF)));
+                AddCompoundTagItem("BucketVariantTag", new IntTag("TAG_Int", (int)(((NumericUpDown)sender).Value ?? 0) << 8));
                 RefreshResult();
             }
         }
@@ -3363,12 +3373,12 @@ namespace MinecraftCommandHelper3.Base
             if (ItemsDict.TryGetValue("BucketVariantTag", out _))
             {
                 int temp = ItemsDict["BucketVariantTag"].GetInt("TAG_Int") & unchecked((int)0xFF00FFFF);
-                ItemsDict["BucketVariantTag"].ModifyInt("TAG_Int", temp | ((int)(((NumericUpDown)sender).Value ?? 0)));
+                ItemsDict["BucketVariantTag"].ModifyInt("TAG_Int", temp | (((int)(((NumericUpDown)sender).Value ?? 0) << 16)));
                 RefreshResult();
             }
             else
             {
-                AddCompoundTagItem("BucketVariantTag", new IntTag("TAG_Int", (int)(((NumericUpDown)sender).Value ?? 0) & unchecked((int)0xFF00FFFF)));
+                AddCompoundTagItem("BucketVariantTag", new IntTag("TAG_Int", (int)(((NumericUpDown)sender).Value ?? 0) << 16));
                 RefreshResult();
             }
         }
