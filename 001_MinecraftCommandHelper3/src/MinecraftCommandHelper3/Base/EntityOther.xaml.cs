@@ -95,6 +95,7 @@ namespace MinecraftCommandHelper3.Base
                 if (others.AreaEffectCloud.PotionEffects != null)
                 {
                     _areaEffectCloudPotion = others.AreaEffectCloud.PotionEffects;
+                    CloudPotionEffects.IsChecked = true;
                 }
             }
 
@@ -104,11 +105,13 @@ namespace MinecraftCommandHelper3.Base
                 if (others.ArmorStand.ArmorItems != null)
                 {
                     _armorEquipmentArmor = others.ArmorStand.ArmorItems;
+                    ArmorEuqipment.IsChecked = true;
                 }
 
                 if (others.ArmorStand.HandItems != null)
                 {
                     _armorEquipmentHand = others.ArmorStand.HandItems;
+                    ArmorEuqipment.IsChecked = true;
                 }
 
                 if (others.ArmorStand.PoseBody != null)
@@ -159,6 +162,7 @@ namespace MinecraftCommandHelper3.Base
             if (others.FireworksRocket != null)
             {
                 _fireworksRocket = others.FireworksRocket;
+                Firework.IsChecked = true;
             }
 
             if (others.ItemFrame != null)
@@ -167,6 +171,7 @@ namespace MinecraftCommandHelper3.Base
                 if (others.ItemFrame.Item != null)
                 {
                     _itemFrameItem = others.ItemFrame.Item;
+                    FrameItem.IsChecked = true;
                 }
             }
 
@@ -181,6 +186,7 @@ namespace MinecraftCommandHelper3.Base
                 if (others.DropItem.AnItem != null)
                 {
                     _dropItemItem = others.DropItem.AnItem;
+                    (_entity == EnumEntities.eye_of_ender ? EnderEyeItem : ItemItem).IsChecked = true;
                 }
             }
 
@@ -192,6 +198,11 @@ namespace MinecraftCommandHelper3.Base
             if (others.FallingBlock != null)
             {
                 _fallingBlock = others.FallingBlock;
+                if (others.FallingBlock.TileEntityData != null)
+                {
+                    _fallingBlockBlock = others.FallingBlock.TileEntityData;
+                    SandEntityData.IsChecked = true;
+                }
             }
 
             if (others.Tnt != null)
