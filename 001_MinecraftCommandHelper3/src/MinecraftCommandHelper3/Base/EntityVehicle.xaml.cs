@@ -65,6 +65,8 @@ namespace MinecraftCommandHelper3.Base
             if (vehicles.MinecartHopper != null)
             {
                 _hopper = vehicles.MinecartHopper;
+                if (vehicles.MinecartHopper.Items != null)
+                    _itemSlots = vehicles.MinecartHopper.Items;
                 if (vehicles.MinecartHopper.Minecarts != null)
                     _minecart = vehicles.MinecartHopper.Minecarts;
             }
