@@ -45,12 +45,12 @@ namespace MinecraftCommandHelper3.Base
 
             if (rocket.FireworksItem?.Explosions?.Last()?.Colors != null)
             {
-                _colorCache = rocket.FireworksItem.Explosions.Last().Colors;
+                _colorCache = CopyColor(rocket.FireworksItem.Explosions.Last().Colors);
             }
 
             if (rocket.FireworksItem?.Explosions?.Last()?.FadeColors != null)
             {
-                _fadeColorCache = rocket.FireworksItem.Explosions.Last().FadeColors;
+                _fadeColorCache = CopyColor(rocket.FireworksItem.Explosions.Last().FadeColors);
             }
 
             ResultChanged();
@@ -60,6 +60,16 @@ namespace MinecraftCommandHelper3.Base
         public FireworksRocket GetEntity()
         {
             return _rocket;
+        }
+
+        private static FireworksExplosionColor CopyColor(FireworksExplosionColor source)
+        {
+            var copy = new FireworksExplosionColor() { Type = source.Type };
+            foreach (var item in source.ColorsInt)
+            {
+                copy.ColorsInt.Add(item);
+            }
+            return copy;
         }
 
         private void ResultChanged()
