@@ -83,7 +83,7 @@ namespace MinecraftCommandHelper3Core
         }
 
         /// <summary>
-        /// 写入设置(替换 InitConfig 写入的键的值)
+        /// 写入设置(键已存在则替换，否则加入其默认所属的节)
         /// </summary>
         public static void SetSetting(Dictionary<string, string> settings)
         {
@@ -91,10 +91,39 @@ namespace MinecraftCommandHelper3Core
             foreach (KeyValuePair<string, string> setting in settings)
             {
                 int index = lines.FindIndex(l => l.Trim().StartsWith(setting.Key + "="));
-                lines[index] = setting.Key + "=" + setting.Value;
+                if (index >= 0)
+                {
+                    lines[index] = setting.Key + "=" + setting.Value;
+                }
+                else
+                {
+                    InsertSetting(lines, setting.Key, setting.Key + "=" + setting.Value);
+                }
             }
 
             File.WriteAllLines(SettingsPath, lines, Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// 在默认设置所属的节下添加缺少的键
+        /// </summary>
+        private static void InsertSetting(List<string> lines, string key, string line)
+        {
+            int defaultIndex = System.Array.FindIndex(DefaultSettings, l => l.StartsWith(key + "="));
+            string section = DefaultSettings.Take(defaultIndex + 1).LastOrDefault(l => l.StartsWith("["));
+            int sectionIndex = section == null ? -1 : lines.FindIndex(l => l.Trim() == section);
+            if (sectionIndex >= 0)
+            {
+                lines.Insert(sectionIndex + 1, line);
+                return;
+            }
+
+            if (section != null)
+            {
+                lines.Add(section);
+            }
+
+            lines.Add(line);
         }
     }
 }

@@ -44,6 +44,10 @@ namespace MinecraftCommandHelper3Core.Tests
             Config.InitConfig();
             Assert.Equal("Steve", Config.GetSetting("[Personalize]", "Account"));
             Assert.Equal("False", Config.GetSetting("[Personalize]", "ShowResultBox"));
+
+            File.WriteAllLines(Config.SettingsPath, new[] { "[Personalize]", "ShowResultBox=True" });
+            Config.SetSetting(new Dictionary<string, string> { { "Account", "Alex" } });
+            Assert.Equal("Alex", Config.GetSetting("[Personalize]", "Account"));
         }
 
         [Fact]
