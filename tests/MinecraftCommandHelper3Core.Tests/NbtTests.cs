@@ -139,11 +139,12 @@ namespace MinecraftCommandHelper3Core.Tests
                 BaseMob = new Mobs
                 {
                     Health = 20, PersistenceRequired = true,
-                    HandItems = new EquipmentHand { MainHand = new ItemSlot { Id = EnumItems.iron_sword, Count = 1 } }
+                    HandItems = new EquipmentHand { MainHand = new ItemSlot { Id = EnumItems.iron_sword, Count = 1 } },
+                    HandDropChances = new EquipmentDropChanceHand { MainHand = 1 }
                 },
                 MobCreeper = new Creeper { ExplosionRadius = 6, Powered = true }
             };
-            Assert.Equal(@"Health:20f,HandItems:[{Count:1b,id:""iron_sword""},{}],PersistenceRequired:1b,powered:1b,ExplosionRadius:6b", FuncUniversalMobs.Mobs(mob));
+            Assert.Equal(@"Health:20f,HandItems:[{Count:1b,id:""iron_sword""},{}],HandDropChances:[1f,0.085f],PersistenceRequired:1b,powered:1b,ExplosionRadius:6b", FuncUniversalMobs.Mobs(mob));
         }
     }
 }

@@ -39,8 +39,8 @@ namespace MinecraftCommandHelper3Core.Function.Entity
         /// </summary>
         public static string EquipmentDropChanceHand(EquipmentDropChanceHand equipment)
         {
-            float mainHand = equipment.MainHand ?? 0.85f;
-            float offHand = equipment.OffHand ?? 0.85f;
+            float mainHand = equipment.MainHand ?? 0.085f;
+            float offHand = equipment.OffHand ?? 0.085f;
             var l = new List<string>
             {
                 $"{Math.Round(mainHand, 3)}f",
@@ -54,10 +54,10 @@ namespace MinecraftCommandHelper3Core.Function.Entity
         /// </summary>
         public static string EquipmentDropChanceArmor(EquipmentDropChanceArmor equipment)
         {
-            float feetArmor = equipment.FeetArmor ?? 0.85f;
-            float legArmor = equipment.LegArmor ?? 0.85f;
-            float chestArmor = equipment.ChestArmor ?? 0.85f;
-            float headArmor = equipment.HeadArmor ?? 0.85f;
+            float feetArmor = equipment.FeetArmor ?? 0.085f;
+            float legArmor = equipment.LegArmor ?? 0.085f;
+            float chestArmor = equipment.ChestArmor ?? 0.085f;
+            float headArmor = equipment.HeadArmor ?? 0.085f;
             var l = new List<string>
             {
                 $"{Math.Round(feetArmor, 3)}f",
