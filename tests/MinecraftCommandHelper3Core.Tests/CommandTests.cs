@@ -143,6 +143,10 @@ namespace MinecraftCommandHelper3Core.Tests
                 }
             };
             Assert.Equal(@"summon minecraft:item ~ ~ ~ {PickupDelay:40s,Item:{Count:3b,id:""apple""}}", FuncCmdSummon.Summon(summon));
+
+            var stand = new ArmorStand { DisabledSlots = true, DisableMainHandAll = true, DisableHelmetPlace = true };
+            var armorStand = new Summon { Entity = EnumEntities.armor_stand, EntityTag = new Entity { UniversalOther = new UniversalOthers { ArmorStand = stand } } };
+            Assert.Equal("summon minecraft:armor_stand ~ ~ ~ {DisabledSlots:1048577}", FuncCmdSummon.Summon(armorStand));
         }
 
         [Fact]

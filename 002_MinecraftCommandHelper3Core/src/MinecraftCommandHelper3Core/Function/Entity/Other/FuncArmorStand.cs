@@ -13,23 +13,23 @@ namespace MinecraftCommandHelper3Core.Function.Entity.Other
                 if (armorStand.DisabledSlots == true)
                 {
                     int disabledSlots =
-                        (Convert.ToInt32(armorStand.DisableMainHandAll) << 1) |
-                        (Convert.ToInt32(armorStand.DisableFeetAll) << 2) |
-                        (Convert.ToInt32(armorStand.DisableLegAll) << 3) |
-                        (Convert.ToInt32(armorStand.DisableChestAll) << 4) |
-                        (Convert.ToInt32(armorStand.DisableHelmetAll) << 5) |
+                        (Convert.ToInt32(armorStand.DisableMainHandAll) << 0) |
+                        (Convert.ToInt32(armorStand.DisableFeetAll) << 1) |
+                        (Convert.ToInt32(armorStand.DisableLegAll) << 2) |
+                        (Convert.ToInt32(armorStand.DisableChestAll) << 3) |
+                        (Convert.ToInt32(armorStand.DisableHelmetAll) << 4) |
 
-                        (Convert.ToInt32(armorStand.DisableMainHandRemove) << 9) |
-                        (Convert.ToInt32(armorStand.DisableFeetRemove) << 10) |
-                        (Convert.ToInt32(armorStand.DisableLegRemove) << 11) |
-                        (Convert.ToInt32(armorStand.DisableChestRemove) << 12) |
-                        (Convert.ToInt32(armorStand.DisableHelmetRemove) << 13) |
+                        (Convert.ToInt32(armorStand.DisableMainHandRemove) << 8) |
+                        (Convert.ToInt32(armorStand.DisableFeetRemove) << 9) |
+                        (Convert.ToInt32(armorStand.DisableLegRemove) << 10) |
+                        (Convert.ToInt32(armorStand.DisableChestRemove) << 11) |
+                        (Convert.ToInt32(armorStand.DisableHelmetRemove) << 12) |
 
-                        (Convert.ToInt32(armorStand.DisableMainHandPlace) << 17) |
-                        (Convert.ToInt32(armorStand.DisableFeetPlace) << 18) |
-                        (Convert.ToInt32(armorStand.DisableLegPlace) << 19) |
-                        (Convert.ToInt32(armorStand.DisableChestPlace) << 20) |
-                        (Convert.ToInt32(armorStand.DisableHelmetPlace) << 21);
+                        (Convert.ToInt32(armorStand.DisableMainHandPlace) << 16) |
+                        (Convert.ToInt32(armorStand.DisableFeetPlace) << 17) |
+                        (Convert.ToInt32(armorStand.DisableLegPlace) << 18) |
+                        (Convert.ToInt32(armorStand.DisableChestPlace) << 19) |
+                        (Convert.ToInt32(armorStand.DisableHelmetPlace) << 20);
                     l.Add($"DisabledSlots:{disabledSlots}");
                 }
             }
