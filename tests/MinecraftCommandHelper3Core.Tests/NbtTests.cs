@@ -129,6 +129,8 @@ namespace MinecraftCommandHelper3Core.Tests
             Assert.Equal(@"generation:1,author:""Alex"",title:""Notes"",pages:[""{\""text\"":\""\"",\""extra\"":[{\""text\"":\""page one\""}]}""]", FuncWrittenBook.WrittenBook(book));
             var skull = new SkullOwner { Name = "Notch", Id = new UuidLeastMost("069a79f4-44e9-4726-a5be-fca90e38aaf5") };
             Assert.Equal(@"SkullOwner:{Id:[I;110787060,1156138790,-1514210135,238594805],Name:""Notch""}", FuncSkullOwner.SkullOwner(skull));
+            var textures = new SkullOwner { Properties = new SkullOwnerProperties { Value = new SkullOwnerPropertiesValue { IsPublic = true } } };
+            Assert.Equal(@"SkullOwner:{Properties:{textures:[{Value:""" + System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(@"{""isPublic"":true}")) + @"""}]}}", FuncSkullOwner.SkullOwner(textures));
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace MinecraftCommandHelper3Core.Function
                     }
                     if (skullOwner.Properties.Value.IsPublic.HasValue)
                     {
-                        valueL.Add($"\"isPublic\":{skullOwner.Properties.Value.IsPublic}");
+                        valueL.Add($"\"isPublic\":{(skullOwner.Properties.Value.IsPublic.Value ? "true" : "false")}");
                     }
                     //textures
                     var texturesL = new List<string>();
