@@ -75,9 +75,7 @@ namespace MinecraftCommandHelper3.Command
                     _modifiers = item.Tag.AttributeModifiers ?? new List<AttributeModifier>();
                     Attribute.IsChecked = item.Tag.AttributeModifiers != null;
 
-                    _rocket = item.Tag.Firework != null
-                        ? new FireworksRocket { FireworksItem = item.Tag.Firework }
-                        : new FireworksRocket();
+                    _rocket = new FireworksRocket { FireworksItem = item.Tag.Firework };
                     Firework.IsChecked = item.Tag.Firework != null;
 
                     _hideFlags = item.Tag.HideFlags ?? new HideFlags();
