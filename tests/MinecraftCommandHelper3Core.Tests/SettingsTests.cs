@@ -66,6 +66,10 @@ namespace MinecraftCommandHelper3Core.Tests
             object read = StreamHelper.DeserializeObj(path);
             Assert.Equal(typeof(Item), read.GetType());
             Assert.Equal(EnumEnchantment.sharpness, ((Item)read).Ench[0].Id);
+
+            string foreign = Path.Combine(_dir, "dictionary.item");
+            File.WriteAllText(foreign, "{\"$type\":\"System.Collections.Generic.Dictionary`2[[System.String, System.Private.CoreLib],[System.String, System.Private.CoreLib]], System.Private.CoreLib\",\"id\":\"diamond_sword\"}");
+            Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => StreamHelper.DeserializeObj(foreign));
         }
 
         [Fact]
